@@ -1,0 +1,9 @@
+namespace WELTERIX.Acce
+{
+    public class Qa
+    {
+        public Qa()
+        {
+        }
+    }
+}

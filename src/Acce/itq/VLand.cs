@@ -1,0 +1,29 @@
+using EF.Mon;
+using WELTERIX;
+
+namespace WELTERIX.Acce.itq
+{
+    public class VLand : WELTERIX.VLand
+    {
+        /// <summary>
+        /// Hides the base property; the getter casts the stored office to UOffice.
+        /// </summary>
+        new public UOffice kOffice
+        {
+            get
+            {
+                // Throws if the stored office is of another type.
+                return (UOffice)this.Offic;
+            }
+            set
+            {
+                this.Offic = value;
+            }
+        }
+
+        public VLand()
+        {
+        }
+    }
+
+}

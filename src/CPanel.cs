@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using System.Collections;
+
+namespace WELTERIX{
+public class CPanel:Panel{
+	public TDiviRoot divi0_panel;
+	private ArrayList raPillar=new ArrayList();
+
+	public CPanel(){}
+
+	/// <summary>
+	/// Clears existing child controls only when a root was set before; a null root leaves the panel
+	/// empty.
+	/// </summary>
+	public void u0_panel(TDiviRoot _divi0){
+		if(divi0_panel!=null)Controls.Clear();
+		divi0_panel=_divi0;
+		if(divi0_panel==null)return;
+
+		// Each UPillar advances xOrigin by ref, so pillars are placed left to right starting at x
+		// = 4.
+		int xOrigin=4;
+		foreach(TDivi oki in divi0_panel.ram_divi){
+			UPillar u=new UPillar(this,oki,ref xOrigin);
+			raPillar.Add(u);
+		}
+	}
+}
+}

@@ -1,0 +1,12 @@
+using System;
+using Scri;
+using Add;
+namespace WELTERIX.Hang.diat {
+
+
+[Serializable]
+public class VProse : WELTERIX.Hang.VProse {
+
+public VProse() { }
+}
+}

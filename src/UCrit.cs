@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+using Scri = Microsoft.Office.Interop.PowerPoint;
+using Mso  = Microsoft.Office.Core;
+
+namespace WELTERIX
+{
+	namespace Powe
+	{
+
+		/// <summary>
+		/// Document holder for the answer file; kb_Crit makes open failures show a message.
+		/// </summary>
+		public class UCrit : UOffice
+		{
+			public UCrit()
+			{
+				kb_Crit  =  true;
+			}
+
+
+			
+
+		}
+		
+	}
+
+}
