@@ -1,5 +1,4 @@
 using System;
-using Scri = Microsoft.Office.Interop.Excel;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
@@ -13,6 +12,7 @@ using System.Collections;
 
 namespace WELTERIX
 {
+using Scri = Microsoft.Office.Interop.Excel;
     [Serializable]
     public class TDiviRoot : TDivi
 	{
@@ -841,12 +841,12 @@ namespace WELTERIX
 			}
 
 			string sPat = System.Reflection.Assembly.GetExecutingAssembly().Location;
-			int ix = sPat.LastIndexOf('\\');
-			// sPathExe is the executable's folder with a trailing '\\'. pathExe is its parent
-			// folder, also with a trailing '\\'.
+			int ix = sPat.LastIndexOf(Path.DirectorySeparatorChar);
+			// sPathExe is the executable's folder with a trailing separator. pathExe is its parent
+			// folder, also with a trailing separator.
 			sPathExe = sPat.Substring(0, ix + 1);
 
-			ix = sPathExe.LastIndexOf('\\', sPathExe.Length - 2);
+			ix = sPathExe.LastIndexOf(Path.DirectorySeparatorChar, sPathExe.Length - 2);
 			pathExe = sPathExe.Substring(0, ix + 1);
 
 			tat.u0recta();

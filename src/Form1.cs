@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using Ecrit = EG.UErrCri;
 
 namespace WELTERIX {
 	/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Scri = Microsoft.Office.Interop.PowerPoint;
 using Mso = Microsoft.Office.Core;
 using Fil = System.IO.Path;
 using WELTERIX;
@@ -9,6 +8,7 @@ using WELTERIX.Powe;
 
 namespace WELTERIX
 {
+using Scri = Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 		/// <summary>

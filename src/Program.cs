@@ -14,7 +14,7 @@ namespace WELTERIX
             // exe changes the title, the icon and the features.
             tat.xUser = xeUser.aso;
             var exePath = Application.ExecutablePath;
-            var ix = exePath.LastIndexOf('\\');
+            var ix = exePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             // With no path separator there is nothing to inspect, so the program exits without
             // showing a window.
             if (ix < 0) return;

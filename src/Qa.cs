@@ -1,11 +1,11 @@
 using System;
-using Scri = Microsoft.Office.Interop.PowerPoint;
 using Mso  = Microsoft.Office.Core;
 using System.Windows.Forms;
 using System.Drawing;
 
 namespace WELTERIX
 {
+using Scri = Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 

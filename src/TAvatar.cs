@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Jn;
 using Scri;
 
 namespace WELTERIX {

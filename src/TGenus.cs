@@ -42,7 +42,7 @@ namespace WELTERIX
         /// </summary>
         virtual public void u0_genus()
         {
-            if (xSuper_genus == xeSupervise.korpia) sOrgan = "ITQ";
+            if (xSuper_genus == xeSupervise.itq) sOrgan = "ITQ";
             else if (xSuper_genus == xeSupervise.diat) sOrgan = "DIAT";
             else if (xSuper_genus == xeSupervise.prometric) sOrgan = "e-Test";
             else if (xSuper_genus == xeSupervise.munser) sOrgan = "문서실무";

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Windows.Forms;
-using Scri = Microsoft.Office.Interop.PowerPoint;
 using Mso  = Microsoft.Office.Core;
 using System;
 using Fat = System.IO.Path;
@@ -10,6 +9,7 @@ using WELTERIX.Powe;
 
 namespace WELTERIX
 {
+using Scri = Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 		

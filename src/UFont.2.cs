@@ -1,8 +1,8 @@
 using System;
-using Scri = Microsoft.Office.Interop.PowerPoint;
 
 namespace WELTERIX
 {
+using Scri = Microsoft.Office.Interop.PowerPoint;
 
 	namespace Powe
 	{

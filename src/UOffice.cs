@@ -1,9 +1,9 @@
 using System.Windows.Forms;
-using Scri  =  Microsoft.Office.Interop.PowerPoint;
 using Mso   =  Microsoft.Office.Core;
 
 namespace WELTERIX
 {
+using Scri  =  Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 

@@ -1,4 +1,3 @@
-using Scri = Microsoft.Office.Interop.PowerPoint;
 using Mso = Microsoft.Office.Core;
 using System.Windows.Forms;
 using System.IO;
@@ -8,6 +7,7 @@ using WELTERIX;
 
 namespace WELTERIX
 {
+using Scri = Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 		public class UPlant :  WELTERIX.UPlant

@@ -5,7 +5,6 @@ using Microsoft.Office.Interop.Word;
 using System.Collections.Generic;
 using System.Reflection;
 
-using TDivi = EF.TDivi;
 using WELTERIX;
 using Rom = WELTERIX.Wordd;
 

@@ -133,8 +133,8 @@ public class tat
 		{
 		// 실행 파일이 있는 폴더 얻기
 		String	sPath = Application.ExecutablePath;
-		// Keeps the trailing backslash, so the module name can be appended directly.
-		int		p = sPath.LastIndexOf('\\');
+		// Keeps the trailing separator, so the module name can be appended directly.
+		int		p = sPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 		String	sDirectory = sPath.Substring(0, p + 1);
 		String	modulePath = sDirectory + "AccessFree.dll";
 

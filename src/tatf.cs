@@ -6,7 +6,6 @@ using System.Windows;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
-using Jn;
 using Scri;
 using Microsoft.Office.Core;
 

@@ -76,7 +76,9 @@ namespace WELTERIX
         korcham3,
         munser,
         munserPu,           // 꽥 교부용
-        god
+        god,
+        gartalin,
+        ina
     }
 
     public enum xeUser
@@ -85,6 +87,7 @@ namespace WELTERIX
         solution,
         aso,
         cnc,
-        web
+        web,
+        tatrix
     }
 }

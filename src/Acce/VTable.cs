@@ -1,5 +1,4 @@
 using WELTERIX.Acce;
-using Ex;
 using Microsoft.Office.Interop.Access.Dao;
 using System;
 

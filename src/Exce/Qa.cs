@@ -2,23 +2,13 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 
-using tm = EF.tat.Qm;
-using tat = EF.tat;
-using tatf = EF.tat.F;
-using tatr = EF.tat.FR;
-using tj = EF.tat.Qj;
-using rmath = EF.tat.rclsMath;
-using rObj = EF.tat.rclsObject;
-using rlist = EF.tat.rListElement;
 
-using ee = EF.tat.eEE;
-using to = EF.tat.TOri;
 
 namespace WELTERIX.Exce
 {
     public class Qa
     {
-        static public WELTERIX.UEart eart { get { return (WELTERIX.UEart)(WELTERIX.tat.Qm.r_E); } }
+        static public Exce.UEart eart { get { return (Exce.UEart)(WELTERIX.tat.r_E); } }
 
         static public WBlock gBlockShape(Microsoft.Office.Interop.Excel.ChartObject _sh)
         {
@@ -395,7 +385,7 @@ namespace WELTERIX.Exce
                     continue;
                 }
                 eeKindChar eC = tatf.geKindChar(c);
-                if (eC != eeKindChar.alphabe && eC != eeKindChar.none)
+                if (eC != eeKindChar.alphabe && eC != eeKindChar.other)
                 {
                     nFlag = 0;
                     s = s + c.ToString();

@@ -1,5 +1,3 @@
-using WELTERIX.Prog;
-using WELTERIX.Xtg;
 using Microsoft.Office.Interop.Excel;
 using System;
 

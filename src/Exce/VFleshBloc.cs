@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using WELTERIX.VLand;
-using WELTERIX.UStudio;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace WELTERIX.Exce {

@@ -107,7 +107,7 @@ namespace WELTERIX.Exce
 		public virtual void eatRome_vshe( Microsoft.Office.Interop.Excel._Worksheet _ws, VWorksheet _mCrit )
 		{
 			// Registers the sheet name "main" before any item is read.
-			VLand.land.caNameSheet.yAdd_carray( "main" );
+			((VLand)VLand.land).caNameSheet.yAdd_carray( "main" );
 			x_Worksheet= _ws;
 			Microsoft.Office.Interop.Excel.Range rwhole_arange;
 			TDivi diviCounsel, divi0, divi1;

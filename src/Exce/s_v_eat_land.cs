@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
-using stan = EF.VLand;
+using stan = WELTERIX.VLand;
 using sui = System.Reflection.Missing;
 
 namespace WELTERIX.Exce

@@ -38,7 +38,7 @@ namespace WELTERIX.Hang
             s_paul = "";
             foreach (XmlNode noGain in _noParalist)
             {
-                kLaen.eatP(noGain, (VPaul)this);
+                kLaen.eatP(noGain, this);
             }
 
             // Trimmed only after every child has been eaten.

@@ -4,10 +4,6 @@ namespace WELTERIX.Hang
 	using System.Xml;
 	using System.Windows.Forms;
 	using Scri;
-	using WELTERIX.PdfSharp;
-	using WELTERIX.MSTestLib;
-	using WELTERIX.MSTestWork;
-	using WELTERIX.Note;
 	using WELTERIX.Wordd;
 
 	/// <summary>

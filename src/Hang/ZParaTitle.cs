@@ -3,10 +3,6 @@ namespace WELTERIX.Hang
 	using System;
 	using System.Windows.Forms;
 	using Scri;
-	using WELTERIX.PdfSharp;
-	using WELTERIX.MSTestLib;
-	using WELTERIX.MSTestWork;
-	using WELTERIX.Note;
 	using WELTERIX.Wordd;
 
 	/// <summary>

@@ -3,10 +3,6 @@ namespace WELTERIX.Hang
 	using System;
 	using System.Windows.Forms;
 	using Scri;
-	using WELTERIX.PdfSharp;
-	using WELTERIX.MSTestLib;
-	using WELTERIX.MSTestWork;
-	using WELTERIX.Note;
 	using WELTERIX.Wordd;
 
 	[Serializable]
@@ -39,7 +35,7 @@ namespace WELTERIX.Hang
 		/// </summary>
 		public bool eat_zparag ( USentence _sente, bool _bCodeChara )
 		{
-			if ( _bCodeChara && Qa.gbCodeCharac(_sente.s_paul) )
+			if ( _bCodeChara && Wordd.Qa.gbCodeCharac(_sente.s_paul) )
 				return false;
 
 			qScri_zparag.yAdd_qscri(_sente.scri_paul);

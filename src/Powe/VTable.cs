@@ -1,17 +1,12 @@
 using System;
 
-using DrawingBasic;
 using PP = Microsoft.Office.Interop.PowerPoint;
 using Core = Microsoft.Office.Core;
 using WELTERIX;
 using WELTERIX.Powe;
 using System.Windows.Input;
 using System.Windows;
-using System.Windows.Controls;
 using MouseEventArgs = System.Windows.Forms.MouseEventArgs;
-using System.Windows.Media.TextFormatting;
-using System.Web.UI;
-using System.Windows.Media;
 
 namespace WELTERIX.Powe
 {

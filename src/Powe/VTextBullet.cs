@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 
-using DrawingBasic; // StrCs
 
 using TDiviTree = System.Collections.Generic.LinkedList<WELTERIX.TDivi>;
 using TDiviOder = System.Collections.Generic.LinkedListNode<WELTERIX.TDivi>;

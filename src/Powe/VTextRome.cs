@@ -1,6 +1,5 @@
 using System;
 
-using DrawingBasic;
 
 using Core = Microsoft.Office.Core;
 using PP = Microsoft.Office.Interop.PowerPoint;

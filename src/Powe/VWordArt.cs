@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using DrawingBasic;
 
 using PP = Microsoft.Office.Interop.PowerPoint;
 using Core = Microsoft.Office.Core;

@@ -1,6 +1,5 @@
 using PP = Microsoft.Office.Interop.PowerPoint;
 using Core = Microsoft.Office.Core;
-using DrawingBasic;
 
 namespace WELTERIX.Powe
 {

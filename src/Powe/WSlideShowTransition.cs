@@ -1,12 +1,9 @@
 using System;
 
-using DrawingBasic;
 
 using PP = Microsoft.Office.Interop.PowerPoint;
 using Drawing6 = System.Drawing;
-using DrawingFore;
 using System.Windows;
-using DrawingCompare;
 using Drawing = System.Drawing;
 using Core = Microsoft.Office.Core;
 

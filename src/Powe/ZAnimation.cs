@@ -1,7 +1,6 @@
 using System;
 
 using PP = Microsoft.Office.Interop.PowerPoint;
-using DrawingBasic;
 
 using TDiviTree = System.Collections.Generic.LinkedList<WELTERIX.TDivi>;
 using Core = Microsoft.Office.Core;

@@ -1,6 +1,5 @@
 using System;
 
-using DrawingBasic;
 
 using PP = Microsoft.Office.Interop.PowerPoint;
 using Core = Microsoft.Office.Core;

@@ -2,7 +2,6 @@ using System;
 using PP = Microsoft.Office.Interop.PowerPoint;
 using Core = Microsoft.Office.Core;
 using WELTERIX;
-using DrawingBasic;
 
 namespace WELTERIX.Powe
 {

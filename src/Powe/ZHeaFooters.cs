@@ -3,7 +3,6 @@ using System.Collections;
 
 using PP = Microsoft.Office.Interop.PowerPoint;
 using Core = Microsoft.Office.Core;
-using DrawingBasic;
 
 namespace WELTERIX.Powe
 {

@@ -11,7 +11,7 @@ public class VLandLeader : VLand
 {
   public VLandLeader() : base()
   {
-     knb_leaders_land= true;
+     kb_leaders_land= true;
   } //end of constructor	
   
   /// <summary>

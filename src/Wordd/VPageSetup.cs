@@ -82,7 +82,7 @@ public class VPageSetup: WRule
 	/// </summary>
 	public static string gsMargin_pageSetup( Microsoft.Office.Interop.Word.PageSetup _pa)
 	{
-	 Scri.TRect rect1= new Scri.TRect();
+	 TRect rect1= new TRect();
 	    
 	    rect1.oLeft= tatf.gnMeter( _pa.LeftMargin);
 	    rect1.oTop= tatf.gnMeter( _pa.TopMargin);

@@ -157,7 +157,7 @@ public class VPaul: WELTERIX.VPaul
 	if( ((Scri.UScri0) scri_paul).mSpou_scri == null)
 	    return null;
 	
-	return  (VPaul)( ( Scri.UScri)((Scri.UScri0) scri_paul).mSpou_scri).paul_scri;
+	return  (VPaul)( ( WELTERIX.UScri)((Scri.UScri0) scri_paul).mSpou_scri).paul_scri;
     }
 
 } //end of class

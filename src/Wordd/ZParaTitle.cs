@@ -7,7 +7,7 @@ using Word = Microsoft.Office.Interop.Word;
 using Microsoft.Office.Interop.Word;
 
 
-using EF.VLand;
+using static WELTERIX.VLand;
 
 namespace WELTERIX.Wordd {
 	[Serializable]

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using Microsoft.Office.Interop.Word;
 
-using EF.VLand;
+using static WELTERIX.VLand;
 
 
 namespace WELTERIX.Wordd {

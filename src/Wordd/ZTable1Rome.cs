@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Word = Microsoft.Office.Interop.Word;
 
 
-using EF.VLand;
+using static WELTERIX.VLand;
 
 
 namespace WELTERIX.Wordd {
@@ -16,7 +16,7 @@ namespace WELTERIX.Wordd {
 		public Int16 nStart_ztable;
 		public Int16 nEnd_ztable;
 		public void eat_ztable1( Word.Table _ta ) {
-			VLand.VLand moa = ((VLand.VLand)(VLand.land));
+			VLand moa = ((VLand)(VLand.land));
 			int r = _ta.Rows.Count;
 			int c= _ta.Columns.Count;
 

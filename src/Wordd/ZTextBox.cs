@@ -2,7 +2,7 @@ using System;
 
 using System.Windows.Forms;
 
-using EF.VLand;
+using static WELTERIX.VLand;
 
 using Microsoft.Office.Interop.Word;
 

@@ -189,7 +189,7 @@ namespace WELTERIX.Wordd
 		/// The supervisor mode takes precedence over leader mode.
 		/// </summary>
 		public	override	WELTERIX.VLand	NewLand(bool _bCrit)
-		{	if( tat.xSupervise == tat.exSupervi.Wordd)	return new			WELTERIX.Wordd.itq.VLand();
+		{	if( tat.xSupervise == xeSupervise.itq)	return new			WELTERIX.Wordd.itq.VLand();
 			if( tat.kbLeaders) return new	VLandLeader();
 			return	new	VLand();
 		}

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Core
     {
         public List<T> Items = new List<T>();
         public virtual int Count => Items.Count;
+        [System.Runtime.CompilerServices.IndexerName("_Default")]
         public virtual T this[int index] => Items[index - 1];
         public virtual T Item(int index) => Items[index - 1];
         public virtual T Add(T item) { Items.Add(item); return item; }

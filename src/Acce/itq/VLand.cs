@@ -1,4 +1,3 @@
-using EF.Mon;
 using WELTERIX;
 
 namespace WELTERIX.Acce.itq

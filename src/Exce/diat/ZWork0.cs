@@ -1,6 +1,5 @@
 using System;
 using Microsoft.Office.Interop.Excel;
-using WELTERIX.VLand;
 
 namespace WELTERIX.Exce.diat
 {
@@ -18,7 +17,7 @@ namespace WELTERIX.Exce.diat
 
             TDivi di_rowp = divi_work0.prow("행 높이");
             di_rowp.knQuota = 3;
-            di_rowp.prow("1행").ko_divi = Acce.Qa.gnHeightRow("1", _ws);
+            di_rowp.prow("1행").ko_divi = Exce.Qa.gnHeightRow("1", _ws);
             di_rowp.prow("본문 행").ko_divi = flesh_work0.nHeightRow;
 
             TDivi di_box = divi_work0.prow("제목");

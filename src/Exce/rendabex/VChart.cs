@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using WELTERIX.Exce;
-using scod;
 
 namespace WELTERIX.Exce.rendabex
 {

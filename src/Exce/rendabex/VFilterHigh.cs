@@ -1,6 +1,5 @@
 using System;
 
-using scod;
 using WELTERIX.Exce;
 using Excel = Microsoft.Office.Interop.Excel;
 using xExcel = Microsoft.Office.Interop.Excel;

@@ -1,5 +1,4 @@
 using WELTERIX.Exce.diat;
-using scod;
 
 using Excel = Microsoft.Office.Interop.Excel;
 

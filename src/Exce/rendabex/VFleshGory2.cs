@@ -1,7 +1,6 @@
 using Excel = Microsoft.Office.Interop.Excel;
 
 using WELTERIX.Exce.diat;
-using scod;
 
 namespace WELTERIX.Exce.rendabex
 {

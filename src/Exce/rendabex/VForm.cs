@@ -2,7 +2,6 @@ using System;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using WELTERIX.Exce;
-using scod;
 
 namespace WELTERIX.Exce.rendabex
 {

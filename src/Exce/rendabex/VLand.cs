@@ -3,7 +3,6 @@ using System.Collections;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using WELTERIX;
-using scod;
 using WELTERIX.Exce.diat;
 
 namespace WELTERIX.Exce.rendabex

@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using Scri;
-using Add;
 
 namespace WELTERIX.Hang.diat {
 [Serializable]

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Windows.Forms;
 using Scri;
-using Add;
 namespace WELTERIX.Hang.diat {
 [Serializable]
 public class VLand : WELTERIX.Hang.VLand {

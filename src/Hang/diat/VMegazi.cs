@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Scri;
-using Add;
 namespace WELTERIX.Hang.diat {
 [Serializable]
 public class VMegazi : WELTERIX.Hang.VMegazi {

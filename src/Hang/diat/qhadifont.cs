@@ -1,6 +1,5 @@
 using System;
 using Scri;
-using Add;
 namespace WELTERIX.Hang.diat {
 [Serializable]
 public class QHadiFont {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Scri;
-using Add;
 namespace WELTERIX.Hang.itq {
 [Serializable]
 public class VProseOne1 : WELTERIX.Hang.VProseOne {

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Windows.Forms;
 using Scri;
-using Add;
 namespace WELTERIX.Hang.itq {
 [Serializable]
 public class VTable0 : VTable {

@@ -1,6 +1,5 @@
 using System;
 using Scri;
-using Add;
 namespace WELTERIX.Hang.itq {
 [Serializable]
 public class VTable1 : VTable0 {

@@ -4,8 +4,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using WELTERIX;
 using WELTERIX.Powe;
 using WELTERIX.Powe.diat;
-using a;
-using vps;
 
 namespace WELTERIX.Powe.diat
 {

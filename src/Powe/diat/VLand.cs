@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using WELTERIX;
 using WELTERIX.Powe;
 using WELTERIX.Powe.diat;
-using vps;
-using a;
-using amuse;
 
 namespace WELTERIX.Powe.diat
 {

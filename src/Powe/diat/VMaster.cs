@@ -5,8 +5,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using WELTERIX;
 using WELTERIX.Powe;
 using WELTERIX.Powe.diat;
-using vps;
-using a;
  
 namespace WELTERIX.Powe.diat
 {

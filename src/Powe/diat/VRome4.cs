@@ -6,9 +6,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using WELTERIX;
 using WELTERIX.Powe;
 using WELTERIX.Powe.diat;
-using vps;
-using ame;
-using amuse;
 
 namespace WELTERIX.Powe.diat
 {

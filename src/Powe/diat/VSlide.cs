@@ -4,7 +4,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using WELTERIX;
 using WELTERIX.Powe;
 using WELTERIX.Powe.diat;
-using vps;
 
 
 namespace WELTERIX.Powe.diat

@@ -4,8 +4,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using WELTERIX;
 using WELTERIX.Powe;
 using WELTERIX.Powe.itq;
-using a;
-using vps;
 
 namespace WELTERIX.Powe.itq
 {

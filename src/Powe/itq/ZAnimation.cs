@@ -4,7 +4,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using WELTERIX;
 using WELTERIX.Powe;
 using WELTERIX.Powe.itq;
-using a;
 
 namespace WELTERIX.Powe.itq
 {
