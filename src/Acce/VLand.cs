@@ -17,11 +17,7 @@ namespace WELTERIX.Acce
         {
             try
             {
-                // Type
-                Type type = System.Type.GetTypeFromCLSID(
-                    new Guid("73A4C9C1-D68D-11D0-98BF-00A0C90DC8D9"));
-                // Instance
-                x_appl = (Microsoft.Office.Interop.Access.Application)Activator.CreateInstance(type);
+                x_appl = new Microsoft.Office.Interop.Access.Application();
 
                 // Low automation security lets student files open without macro or security
                 // prompts stopping the automation.
@@ -104,8 +100,8 @@ namespace WELTERIX.Acce
 		}
 
 		/// <summary>
-		/// Loads the answer file into flax and the question file into bFlax, then scores the
-		/// difference. The answer must be read first: wharf runs on flax while Flax.zz still points
+		/// Loads the answer file into flax, reading the rest of it through Eat_Root, and the
+		/// question file into bFlax, then scores the difference. The answer must be read first: wharf runs on flax while Flax.zz still points
 		/// at bFlax, so it compares the answer against the question.
 		/// </summary>
 		public override bool tripe(WELTERIX.VLand _land, WELTERIX.UOffice _uoff, string _s)
@@ -123,6 +119,7 @@ namespace WELTERIX.Acce
 			// has to be set before each drink call.
 			Flax.zz = _land2.flax;
 			Flax.zz.drink();
+			_land2.Eat_Root();
 
 			// Closes the answer database, and with it the Access instance, before the question
 			// file is opened, since u0_Office starts a new Access instance for every file.
@@ -448,7 +445,6 @@ namespace WELTERIX.Acce
             TDivi _sbd, _sbd2;
             TDivi _d = di.prow("테이블");
             _d.knQuota = 25;
-            _d.kb_shareQuo = true;
             _sbd = _d.prow("필드 속성");
             // Queries are read here, before forms and the sections that use them; Eat_query is
             // expected to sort each one into qQuery or qLackey.

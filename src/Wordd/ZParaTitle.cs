@@ -164,55 +164,55 @@ namespace WELTERIX.Wordd {
 				}
 				s = s.Trim();
 				
-				li = land.ggDivi( 1, 2, "소제목 입력" );
-				li = land.ggDivi( 1, 2, 0, "소제목 입력" );
+				li = bob.ggDivi( 1, 2, "소제목 입력" );
+				li = bob.ggDivi( 1, 2, 0, "소제목 입력" );
 				li.knQuota = 4;
 				li.nScript = 1;
 				li.ko_divi = s;
-				li = land.ggDivi( 1, 2, 1, "기호문자 입력" );
+				li = bob.ggDivi( 1, 2, 1, "기호문자 입력" );
 				li.knQuota = 4;
 				li.ksDest_divi = c1.ToString();
 				// When the expected symbol differs from the leading one, the trailing character is
 				// scored instead, so a mark placed only at the end can still match.
-				if( land.kb_eatStud_root && c1 != li.sDest_divi[0] ) {
+				if( bob.kb_eatStud_root && c1 != li.sDest_divi[0] ) {
 					c1 = c2;
 				}
-				TDivi lia = land.ggDivi( 1, 2, 1, 0, "양쪽모두" );
+				TDivi lia = bob.ggDivi( 1, 2, 1, 0, "양쪽모두" );
 				lia.x9Abno = TDivi.xe9Abnor.specialCharac;
 				lia.ko_divi = c3;
-				lia = land.ggDivi( 1, 2, 1, 1, "한쪽" );
+				lia = bob.ggDivi( 1, 2, 1, 1, "한쪽" );
 				lia.x9Abno = TDivi.xe9Abnor.specialCharac;
 				lia.ko_divi = c1;
 				
 			}
 
-			li = land.ggDivi( 1, 2, 2, "글자서식" );
+			li = bob.ggDivi( 1, 2, 2, "글자서식" );
 			li.knQuota = 8;
-			land.ggDivi( 1, 2, 2, 0, "글자체" ).ko_divi = paulHead.sFontName;
-			land.ggDivi( 1, 2, 2, 1, "글자크기" ).ko_divi = paulHead.oFontSize;
+			bob.ggDivi( 1, 2, 2, 0, "글자체" ).ko_divi = paulHead.sFontName;
+			bob.ggDivi( 1, 2, 2, 1, "글자크기" ).ko_divi = paulHead.oFontSize;
 			Word::Font f1 = range.Font;
-			land.ggDivi( 1, 2, 2, 2, "글자색" ).ko_divi = Qa.gsFontColor( range );
+			bob.ggDivi( 1, 2, 2, 2, "글자색" ).ko_divi = Qa.gsFontColor( range );
 
 			object n1 = f1.Shading.ForegroundPatternColorIndex;
 			string s1 = Qa.gsColorWord( n1, false );
-			land.ggDivi( 1, 2, 2, 3, "음영" ).ko_divi = s1;
+			bob.ggDivi( 1, 2, 2, 3, "음영" ).ko_divi = s1;
 						
 
-			land.ggDivi( 1, 3, "소제목 내용 입력" );
-			TDivi l = land.ggDivi( 1, 3, 0, "내용입력" );
+			bob.ggDivi( 1, 3, "소제목 내용 입력" );
+			TDivi l = bob.ggDivi( 1, 3, 0, "내용입력" );
 			l.knQuota = 16;
 			l.nScript = 1;
 			l.ko_divi = qscri_zparaTitle.s_qscri;
-			TDivi mii = land.ggDivi( 1, 3, 1, "글자서식" );
+			TDivi mii = bob.ggDivi( 1, 3, 1, "글자서식" );
 			mii.knQuota = 8;
-			TDivi mi = land.ggDivi( 1, 3, 1, 0, "글자체" );
+			TDivi mi = bob.ggDivi( 1, 3, 1, 0, "글자체" );
 			// Both slots are always added, even if a range is null, so the positions of the first
 			// and second paragraphs stay fixed in the array.
 			CArray pp = new CArray();
 			pp.yAdd_carray( Qa.gsFontName( rangeConte ) );
 			pp.yAdd_carray( Qa.gsFontName( Range1 ) );
 			mi.ko_divi = pp;
-			TDivi mj = land.ggDivi( 1, 3, 1, 1, "글자크기" );
+			TDivi mj = bob.ggDivi( 1, 3, 1, 1, "글자크기" );
 			pp = new CArray();
 			pp.yAdd_carray( Qa.goFontSize( rangeConte ) );
 			pp.yAdd_carray( Qa.goFontSize( Range1 ) );
@@ -275,43 +275,43 @@ namespace WELTERIX.Wordd {
 				}
 				s = s.Trim();
 				
-				TDivi l = land.ggDivi( 2, 2, 0, "소제목 입력" );
+				TDivi l = bob.ggDivi( 2, 2, 0, "소제목 입력" );
 				l.knQuota = 2;
 				l.nScript = 1;
 				l.ko_divi = s;
 			
-				li = land.ggDivi( 2, 2, 1, "기호문자 입력" );
+				li = bob.ggDivi( 2, 2, 1, "기호문자 입력" );
 				li.knQuota = 6;
 				li.ksDest_divi = c1.ToString();
-				if( land.kb_eatStud_root && c1 != li.sDest_divi[0] ) {
+				if( bob.kb_eatStud_root && c1 != li.sDest_divi[0] ) {
 					c1 = c2;
 				}
-				TDivi lia = land.ggDivi( 2, 2, 1, 0, "양쪽모두" );
+				TDivi lia = bob.ggDivi( 2, 2, 1, 0, "양쪽모두" );
 				lia.x9Abno = TDivi.xe9Abnor.specialCharac;
 				lia.ko_divi = c3;
-				lia = land.ggDivi( 2, 2, 1, 1, "한쪽" );
+				lia = bob.ggDivi( 2, 2, 1, 1, "한쪽" );
 				lia.x9Abno = TDivi.xe9Abnor.specialCharac;
 				lia.ko_divi = c1;
 				
 			}
 
-			land.ggDivi( 2, 2, 2, "글자서식" );
-			TDivi mi = land.ggDivi( 2, 2, 2, 0, "글자체" );
+			bob.ggDivi( 2, 2, 2, "글자서식" );
+			TDivi mi = bob.ggDivi( 2, 2, 2, 0, "글자체" );
 			mi.knQuota = 2;
 			mi.ko_divi = paulHead.sFontName;
-			TDivi mj = land.ggDivi( 2, 2, 2, 1, "글자크기" );
+			TDivi mj = bob.ggDivi( 2, 2, 2, 1, "글자크기" );
 			mj.knQuota = 2;
 			mj.ko_divi = paulHead.oFontSize;
 
-			TDivi ll = land.ggDivi( 2, 3, 0, "내용입력" );
+			TDivi ll = bob.ggDivi( 2, 3, 0, "내용입력" );
 			ll.knQuota = 14;
 			ll.nScript = 1;
 			ll.ko_divi = qscri_zparaTitle.s_qscri;
 			// The content format items are created only when at least one content paragraph was
 			// captured.
 			if( rangeConte != null ) {
-				land.ggDivi( 2, 3, 1, "글자서식" );
-				TDivi m3 = land.ggDivi( 2, 3, 1, 0, "글자체" );
+				bob.ggDivi( 2, 3, 1, "글자서식" );
+				TDivi m3 = bob.ggDivi( 2, 3, 1, 0, "글자체" );
 				m3.knQuota = 2;
 				CArray pp = new CArray();
 				pp.yAdd_carray( Qa.gsFontName( rangeConte ) );
@@ -319,7 +319,7 @@ namespace WELTERIX.Wordd {
 					pp.yAdd_carray( Qa.gsFontName( Range1 ) );
 				}
 				m3.ko_divi = pp;
-				TDivi m4 = land.ggDivi( 2, 3, 1, 1, "글자크기" );
+				TDivi m4 = bob.ggDivi( 2, 3, 1, 1, "글자크기" );
 				m4.knQuota = 2;
 				pp = new CArray();
 				pp.yAdd_carray( Qa.goFontSize( rangeConte ) );
@@ -327,7 +327,7 @@ namespace WELTERIX.Wordd {
 					pp.yAdd_carray( Qa.goFontSize( Range1 ) );
 				}
 				m4.ko_divi = pp;
-				TDivi m5 = land.ggDivi( 2, 3, 1, 2, "글자색" );
+				TDivi m5 = bob.ggDivi( 2, 3, 1, 2, "글자색" );
 				m5.knQuota = 2;
 				pp = new CArray();
 				pp.yAdd_carray( Qa.gsFontColor( rangeConte ) );

@@ -22,11 +22,11 @@ namespace WELTERIX.Wordd {
 					bDelet = true;
 					return;
 				}
-				land.ggDivi( 1, 5, "이미지 삽입" );
-				TDivi li = land.ggDivi( 1, 5, 0, "이미지 삽입" );
+				bob.ggDivi( 1, 5, "이미지 삽입" );
+				TDivi li = bob.ggDivi( 1, 5, 0, "이미지 삽입" );
 				li.knQuota = 5;
 				li.ko_divi = "Ok";
-				li = land.ggDivi( 1, 5, 1, "이미지 크기 지정" );
+				li = bob.ggDivi( 1, 5, 1, "이미지 크기 지정" );
 				li.knQuota = 5;
 				li.ko_divi = tatf.gsSizeTetragon( tatf.gnMeter(_sh.Width), tatf.gnMeter(_sh.Height) );
 
@@ -87,10 +87,10 @@ namespace WELTERIX.Wordd {
 					bDelet = true;
 					return;
 				}
-				TDivi li = land.ggDivi( 3, 0, 0, "이미지 삽입" );
+				TDivi li = bob.ggDivi( 3, 0, 0, "이미지 삽입" );
 				li.knQuota = 8;
 				li.ko_divi = "Ok";
-				li = land.ggDivi( 3, 0, 1, "이미지 크기 지정" );
+				li = bob.ggDivi( 3, 0, 1, "이미지 크기 지정" );
 				li.knQuota = 8;
 				li.ko_divi = tatf.gsSizeTetragon( tatf.gnMeter(_sh.Width), tatf.gnMeter(_sh.Height));
 				
@@ -119,11 +119,11 @@ namespace WELTERIX.Wordd {
 					s = "Middle";
 				}
 
-				land.ggDivi( 3, 0, 2, "이미지 위치, 서식" );
-				TDivi mi = land.ggDivi( 3, 0, 2, 0, "위치" );
+				bob.ggDivi( 3, 0, 2, "이미지 위치, 서식" );
+				TDivi mi = bob.ggDivi( 3, 0, 2, 0, "위치" );
 				mi.knQuota = 4;
 				mi.ko_divi = s;
-				TDivi mj = land.ggDivi( 3, 0, 2, 1, "서식" );
+				TDivi mj = bob.ggDivi( 3, 0, 2, 1, "서식" );
 				mj.knQuota = 4;
 				mj.ko_divi = Qa.gxWrapType( _sh.WrapFormat.Type );
 			}
@@ -140,10 +140,10 @@ namespace WELTERIX.Wordd {
 					return;
 				}
 
-				TDivi li = land.ggDivi( 3, 0, 0, "이미지 삽입" );
+				TDivi li = bob.ggDivi( 3, 0, 0, "이미지 삽입" );
 				li.knQuota = 8;
 				li.ko_divi = "Ok";
-				li = land.ggDivi( 3, 0, 1, "이미지 크기 지정" );
+				li = bob.ggDivi( 3, 0, 1, "이미지 크기 지정" );
 				li.knQuota = 8;
 				li.ko_divi = tatf.gsSizeTetragon( tatf.gnMeter(_sh.Width), tatf.gnMeter(_sh.Height) );
 			}
@@ -152,10 +152,10 @@ namespace WELTERIX.Wordd {
 					bDelet = true;
 					return;
 				}
-				TDivi li = land.ggDivi( 1, 5, 0, "이미지 삽입" );
+				TDivi li = bob.ggDivi( 1, 5, 0, "이미지 삽입" );
 				li.knQuota = 10;
 				li.ko_divi = "Ok";
-				li = land.ggDivi( 1, 5, 1, "이미지 크기 지정" );
+				li = bob.ggDivi( 1, 5, 1, "이미지 크기 지정" );
 				li.knQuota = 10;
 				li.ko_divi = tatf.gsSizeTetragon( tatf.gnMeter(_sh.Width), tatf.gnMeter(_sh.Height) );
 

@@ -24,8 +24,8 @@ namespace WELTERIX.Wordd {
 			// characters wraps to a wrong value.
 			nStart_ztable = ( Int16 )_ta.Range.Start;
 			nEnd_ztable = ( Int16 )_ta.Range.End;
-			land.ggDivi( 2, 2, "표2 및 차트 작성" );
-			TDivi li = land.ggDivi( 2, 2, 0, "표 작성" );
+			bob.ggDivi( 2, 2, "표2 및 차트 작성" );
+			TDivi li = bob.ggDivi( 2, 2, 0, "표 작성" );
 			li.knQuota = 8;
 			string s = "행:" + r.ToString() + ", 열:" + c.ToString();
 			li.ko_divi = s;

@@ -59,9 +59,9 @@ namespace WELTERIX.Wordd {
 
 		public void cook_textBox() {
 
-			land.ggDivi( 1, 0, "제목 작성" );
+			bob.ggDivi( 1, 0, "제목 작성" );
             
-			TDivi li = land.ggDivi( 1, 0, 0, "텍스트 상자" );
+			TDivi li = bob.ggDivi( 1, 0, 0, "텍스트 상자" );
 			li.knQuota = 2;
 			if( kb_Ok_textBox ) {
 				li.ko_divi = "Ok";
@@ -72,12 +72,12 @@ namespace WELTERIX.Wordd {
 				return;
 			}
 
-			li = land.ggDivi( 1, 0, 1, "제목 입력" );
+			li = bob.ggDivi( 1, 0, 1, "제목 입력" );
 			li.knQuota = 2;
 			li.nScript = 1;
 			li.ko_divi = paul_jeun.s_paul;
             
-			TDivi mx = land.ggDivi( 1, 0, 2, "글자서식" );
+			TDivi mx = bob.ggDivi( 1, 0, 2, "글자서식" );
 			mx.knQuota = 6;
 			li = mx.prow( "글자체" );
 			li.ko_divi = paul_jeun.sFontName;
@@ -118,31 +118,31 @@ namespace WELTERIX.Wordd {
 		/// </summary>
 		public			void			cookLea_textBox(){
 			
-			TDivi li = land.ggDivi( 2, 0, 0, "텍스트 상자" );
+			TDivi li = bob.ggDivi( 2, 0, 0, "텍스트 상자" );
 			li.knQuota = 4;
 			if( kb_Ok_textBox ) {
 				li.ko_divi = "Ok";
 			}
 
-			li = land.ggDivi( 2, 0, 1, "제목 입력" );
+			li = bob.ggDivi( 2, 0, 1, "제목 입력" );
 			li.knQuota = 4;
 			li.nScript = 1;
 			li.ko_divi = paul_jeun.s_paul;
             
-			land.ggDivi( 2, 0, 2, "글자서식" );
-			li = land.ggDivi( 2, 0, 2, 0, "글자체" );
+			bob.ggDivi( 2, 0, 2, "글자서식" );
+			li = bob.ggDivi( 2, 0, 2, 0, "글자체" );
 			li.knQuota = 2;
 			li.ko_divi = paul_jeun.sFontName;
-			li = land.ggDivi( 2, 0, 2, 1, "글자크기" );
+			li = bob.ggDivi( 2, 0, 2, 1, "글자크기" );
 			li.knQuota = 2;
 			li.ko_divi = paul_jeun.oFontSize;
-			li = land.ggDivi( 2, 0, 2, 2, "글자색" );
+			li = bob.ggDivi( 2, 0, 2, 2, "글자색" );
 			li.knQuota = 2;
 
 			if( paul_jeun.range_paul != null ) {
 				li.ko_divi = Qa.gsFontColor( paul_jeun.range_paul );
 			}
-			li = land.ggDivi( 2, 0, 2, 3, "내부색" );
+			li = bob.ggDivi( 2, 0, 2, 3, "내부색" );
 			li.knQuota = 2;
 			if( paul_jeun.shape_paul != null ) {
 				li.ko_divi = tatf.gColor( paul_jeun.shape_paul.Fill.ForeColor.RGB );

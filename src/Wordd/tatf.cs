@@ -195,16 +195,14 @@ namespace WELTERIX.Wordd
 		}
 		
 		/// <summary>
-		/// Word is started only once per process through the CLSID. Alerts and screen updates are
+		/// Word is started only once per process. Alerts and screen updates are
 		/// turned off so that batch grading does not block.
 		/// </summary>
 		public override	void	Init_eart()
 		{	if(x_appl != null)	return;
 			try
 			{
-				Type obj = System.Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046"));
-				x_appl = (Microsoft.Office.Interop.Word.Application)
-					Activator.CreateInstance(obj);
+				x_appl = new Microsoft.Office.Interop.Word.Application();
 			}catch
 			{	MessageBox.Show("워드가 설치되어 있지 않습니다"); tat.kb_pirate = true; System.Windows.Forms.Application.Exit() ; }
 			x_appl.ScreenUpdating = false;

@@ -18,17 +18,34 @@ namespace Microsoft.Office.Interop.Access
         public override T Item(int index) => Items[index];
     }
 
+    // The database file (root element Database) holds its DAO objects and the forms, reports and
+    // modules it stores; opening it lists them in CurrentProject and the VBA project, and
+    // DoCmd.OpenForm/OpenReport put one into Forms/Reports (the open ones).
     public class Application
     {
+        public Application() { DoCmd = new DoCmd { Application = this }; }
         public MsoAutomationSecurity AutomationSecurity { get; set; }
         public Dao.Database CurrentDatabase { get; set; }
         public CurrentProject CurrentProject { get; set; } = new CurrentProject();
-        public DoCmd DoCmd { get; set; } = new DoCmd();
+        public DoCmd DoCmd { get; set; }
         public Forms Forms { get; set; } = new Forms();
         public Reports Reports { get; set; } = new Reports();
         public Microsoft.Vbe.Interop.VBE VBE { get; set; } = new Microsoft.Vbe.Interop.VBE();
-        public void OpenCurrentDatabase(string filepath, bool Exclusive = false, string bstrPassword = "") { }
-        public void CloseCurrentDatabase() { CurrentDatabase = null; }
+        public void OpenCurrentDatabase(string filepath, bool Exclusive = false, string bstrPassword = "")
+        {
+            CurrentDatabase = StubXml.Load<Dao.Database>(filepath);
+            foreach (var f in CurrentDatabase.Forms) CurrentProject.AllForms.Add(new AccessObject { Name = f.Name });
+            foreach (var r in CurrentDatabase.Reports) CurrentProject.AllReports.Add(new AccessObject { Name = r.Name });
+            VBE.ActiveVBProject.VBComponents = CurrentDatabase.VBComponents;
+        }
+        public void CloseCurrentDatabase()
+        {
+            CurrentDatabase = null;
+            CurrentProject = new CurrentProject();
+            Forms = new Forms();
+            Reports = new Reports();
+            VBE = new Microsoft.Vbe.Interop.VBE();
+        }
         public Dao.Database CurrentDb() => CurrentDatabase;
         public void Quit(AcQuitOption Option) { }
     }
@@ -48,8 +65,17 @@ namespace Microsoft.Office.Interop.Access
 
     public class DoCmd
     {
-        public void OpenForm(object FormName, AcFormView View, object FilterName, object WhereCondition, AcFormOpenDataMode DataMode) { }
-        public void OpenReport(object ReportName, AcView View) { }
+        public Application Application { get; set; }
+        public void OpenForm(object FormName, AcFormView View, object FilterName, object WhereCondition, AcFormOpenDataMode DataMode)
+        {
+            if (Application.Forms.Items.Find(f => f.Name == (string)FormName) == null)
+                Application.Forms.Add(Application.CurrentDatabase.Forms[(string)FormName]);
+        }
+        public void OpenReport(object ReportName, AcView View)
+        {
+            if (Application.Reports.Items.Find(r => r.Name == (string)ReportName) == null)
+                Application.Reports.Add(Application.CurrentDatabase.Reports[(string)ReportName]);
+        }
     }
 
     public class Forms : AccessCollection<Form>
@@ -109,6 +135,10 @@ namespace Microsoft.Office.Interop.Access
     {
         public Properties Properties { get; set; } = new Properties();
     }
+
+    public class Label : _Control { }
+
+    public class CommandButton : _Control { }
 
     public class TextBox : _Control
     {

@@ -10,6 +10,10 @@ namespace Microsoft.Office.Interop.Access.Dao
         public TableDefs TableDefs { get; set; } = new TableDefs();
         public QueryDefs QueryDefs { get; set; } = new QueryDefs();
         public Relations Relations { get; set; } = new Relations();
+        // Not DAO: what the database file keeps besides its data objects (see Application).
+        public Microsoft.Office.Interop.Access.Forms Forms { get; set; } = new Microsoft.Office.Interop.Access.Forms();
+        public Microsoft.Office.Interop.Access.Reports Reports { get; set; } = new Microsoft.Office.Interop.Access.Reports();
+        public Microsoft.Vbe.Interop.VBComponents VBComponents { get; set; } = new Microsoft.Vbe.Interop.VBComponents();
     }
 
     public class TableDefs : StubCollection<TableDef> { }

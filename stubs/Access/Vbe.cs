@@ -29,8 +29,8 @@ namespace Microsoft.Vbe.Interop
 
     public class CodeModule
     {
-        public string Code { get; set; } = "";
-        string[] Lines => Code.Length == 0 ? new string[0] : Code.Replace("\r\n", "\n").Split('\n');
+        public string Text { get; set; } = "";
+        string[] Lines => Text.Length == 0 ? new string[0] : Text.Replace("\r\n", "\n").Split('\n');
         public int CountOfLines => Lines.Length;
         public string this[int StartLine, int Count] => string.Join("\r\n", Lines, StartLine - 1, Count);
     }

@@ -148,4 +148,11 @@ namespace Microsoft.Office.Core
         msoTextEffectShapeFadeUp = 35, msoTextEffectShapeFadeDown = 36, msoTextEffectShapeSlantUp = 37,
         msoTextEffectShapeSlantDown = 38, msoTextEffectShapeCascadeUp = 39, msoTextEffectShapeCascadeDown = 40
     }
+
+    public enum MsoTextEffectAlignment
+    {
+        msoTextEffectAlignmentMixed = -2, msoTextEffectAlignmentLeft = 1, msoTextEffectAlignmentCentered = 2,
+        msoTextEffectAlignmentRight = 3, msoTextEffectAlignmentLetterJustify = 4, msoTextEffectAlignmentWordJustify = 5,
+        msoTextEffectAlignmentStretchJustify = 6
+    }
 }

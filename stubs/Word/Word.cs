@@ -1,6 +1,7 @@
 // Stand-in for Microsoft Word's object model (Microsoft.Office.Interop.Word).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using Microsoft.Office.Core;
 
@@ -10,7 +11,8 @@ namespace Microsoft.Office.Interop.Word
     {
         public bool ScreenUpdating { get; set; }
         public WdAlertLevel DisplayAlerts { get; set; }
-        public string Version { get; set; }
+        // The stand-in's own version: it plays Word 2010's object model (SaveAs2, flat XML with w14 effects).
+        public string Version => "14.0";
         public Documents Documents { get; set; } = new Documents();
         public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) { }
     }
@@ -19,15 +21,24 @@ namespace Microsoft.Office.Interop.Word
 
     public class Documents : StubCollection<Document>
     {
+        // Reads the stand-in's plain XML form, then lays the document out as Word does when it opens it.
         public Document Open(ref object FileName, ref object ConfirmConversions, ref object ReadOnly,
             ref object AddToRecentFiles, ref object PasswordDocument, ref object PasswordTemplate, ref object Revert,
             ref object WritePasswordDocument, ref object WritePasswordTemplate, ref object Format, ref object Encoding,
             ref object Visible, ref object OpenAndRepair, ref object DocumentDirection, ref object NoEncodingDialog,
-            ref object XMLTransform) => Add(new Document());
+            ref object XMLTransform)
+        {
+            var d = StubXml.Load<Document>((string)FileName);
+            d.Layout();
+            d.owner = this;
+            return Add(d);
+        }
     }
 
     public class _Document
     {
+        internal Documents owner;
+        internal Story main;
         public Fields Fields { get; set; } = new Fields();
         public Footnotes Footnotes { get; set; } = new Footnotes();
         public Hyperlinks Hyperlinks { get; set; } = new Hyperlinks();
@@ -39,37 +50,144 @@ namespace Microsoft.Office.Interop.Word
         public Tables Tables { get; set; } = new Tables();
         public Windows Windows { get; set; } = new Windows();
 
-        // The main story is its paragraphs in order; a range's text is the slice [Start, End) of it.
-        public Range Range(ref object Start, ref object End)
+        // The main story is the body paragraphs, each ended by its mark "\r", then the tables, each cell
+        // ended by "\r\a" and each row by "\r\a". Positions in it are computed here; ranges that the
+        // document places by position (anchors, references, breaks) read their text from it.
+        internal void Layout()
         {
-            var sb = new StringBuilder();
-            foreach (var p in Paragraphs) sb.Append(p.Range.Text);
-            string all = sb.ToString();
-            int s = Start == null || Start is System.Reflection.Missing ? 0 : Convert.ToInt32(Start);
-            int e = End == null || End is System.Reflection.Missing ? all.Length : Convert.ToInt32(End);
-            int a = Math.Max(0, Math.Min(s, all.Length)), b = Math.Max(a, Math.Min(e, all.Length));
-            return new Range { Start = s, End = e, Text = all.Substring(a, b - a) };
+            main = new Story();
+            foreach (var p in Paragraphs) main.Put(p.Range, "\r");
+            foreach (var t in Tables)
+            {
+                int s = main.Length;
+                foreach (var r in t.Rows) { foreach (var c in r.Cells) main.Put(c.Range, "\r\a"); main.Put(null, "\r\a"); }
+                t.range.Pin(main, s, main.Length);
+            }
+            var placed = Shapes.SelectMany(x => x.CanvasItems.Concat(new[] { x })).Select(x => x.Anchor)
+                .Concat(InlineShapes.Select(x => x.Range)).Concat(Hyperlinks.Select(x => x.Range))
+                .Concat(Footnotes.Select(x => x.Reference)).Concat(Fields.Select(x => x.Code))
+                .Concat(Windows.SelectMany(w => w.Panes).SelectMany(p => p.Pages).SelectMany(p => p.Breaks).Select(b => b.Range));
+            foreach (var r in placed) r.Pin(main, r.Start, r.End);
+            var alone = Sections.SelectMany(s => s.Headers.Concat(s.Footers)).Select(h => h.Range)
+                .Concat(Footnotes.Select(f => f.Range)).Concat(Shapes.SelectMany(x => x.CanvasItems.Concat(new[] { x })).Select(x => x.TextFrame.TextRange));
+            foreach (var r in alone) new Story().Put(r, "");
         }
 
-        public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) { }
+        public Range Range(ref object Start, ref object End)
+        {
+            int s = Start == null || Start is System.Reflection.Missing ? 0 : Convert.ToInt32(Start);
+            int e = End == null || End is System.Reflection.Missing ? main.Length : Convert.ToInt32(End);
+            return new Range { story = main, Start = s, End = e };
+        }
 
+        public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) => owner?.Items.Remove((Document)this);
+
+        // Word's flat XML for wdFormatFlatXML; any other format gets the stand-in's own plain form.
         public void SaveAs2(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password,
             ref object AddToRecentFiles, ref object WritePassword, ref object ReadOnlyRecommended,
             ref object EmbedTrueTypeFonts, ref object SaveNativePictureFormat, ref object SaveFormsData,
             ref object SaveAsAOCELetter, ref object Encoding, ref object InsertLineBreaks, ref object AllowSubstitutions,
-            ref object LineEnding, ref object AddBiDiMarks, ref object CompatibilityMode) { }
+            ref object LineEnding, ref object AddBiDiMarks, ref object CompatibilityMode)
+        {
+            if (FileFormat is WdSaveFormat f && f == WdSaveFormat.wdFormatFlatXML) WordXml.Save((Document)this, (string)FileName);
+            else StubXml.Save(this, (string)FileName);
+        }
     }
 
     public class Document : _Document { }
 
+    // A run of text pieces (paragraphs, cells) in order, each followed by its mark.
+    internal class Story
+    {
+        readonly StringBuilder text = new StringBuilder();
+        readonly List<(int s, int e, Range r)> pieces = new List<(int, int, Range)>();
+        public int Length => text.Length;
+
+        public void Put(Range r, string mark)
+        {
+            int s = text.Length;
+            if (r != null) { text.Append(r.text); r.text = null; r.piece = true; r.Pin(this, s, s + r.Length0 + mark.Length); }
+            text.Append(mark);
+            pieces.Add((s, text.Length, r));
+        }
+
+        public string Text(int s, int e)
+        {
+            int a = Math.Max(0, Math.Min(s, text.Length)), b = Math.Max(a, Math.Min(e, text.Length));
+            return text.ToString(a, b - a);
+        }
+
+        public IEnumerable<Range> Over(int s, int e) =>
+            pieces.Where(p => p.r != null && (s < e ? p.s < e && p.e > s : p.s <= s && s < p.e)).Select(p => p.r);
+    }
+
     public class Range
     {
+        internal Story story;
+        internal bool piece;
+        internal string text;
+        internal int Length0;
+        Font font;
+        ParagraphFormat format;
+        ListFormat list;
+
+        int s0, e0;
         public int Start { get; set; }
         public int End { get; set; }
-        public string Text { get; set; }
-        public Font Font { get; set; } = new Font();
-        public ParagraphFormat ParagraphFormat { get; set; } = new ParagraphFormat();
-        public ListFormat ListFormat { get; set; } = new ListFormat();
+
+        internal void Pin(Story s, int start, int end) { story = s; Start = s0 = start; End = e0 = end; }
+        // As in Word, each read of a document's range gives a new range object over the same place.
+        internal Range Fresh() => story == null ? this : new Range { story = story, piece = piece, text = text, Length0 = Length0, s0 = s0, e0 = e0, Start = s0, End = e0, font = font, format = format, list = list };
+        // A range that the document gives a text of its own keeps it; one laid out in a story reads it there.
+        public string Text
+        {
+            get => story != null && text == null ? story.Text(Start, End) : text;
+            set { text = value; Length0 = value?.Length ?? 0; }
+        }
+
+        // A paragraph's or cell's own formatting is stored; a range over several of them has the common
+        // value, or Word's marks for mixed formatting ("" for a name, 9999999 for a number).
+        bool Own => piece || story == null || !story.Over(Start, End).Any();
+
+        public Font Font
+        {
+            get
+            {
+                if (Own) return font ?? (font = new Font());
+                var fs = story.Over(Start, End).Select(r => r.Font).ToList();
+                return new Font
+                {
+                    Name = Same(fs, f => f.Name, ""), Size = Same(fs, f => f.Size, 9999999f),
+                    ColorIndex = Same(fs, f => f.ColorIndex, (WdColorIndex)9999999), Scaling = Same(fs, f => f.Scaling, 9999999),
+                    Shading = fs[0].Shading, Line = fs[0].Line
+                };
+            }
+            set => font = value;
+        }
+
+        public ParagraphFormat ParagraphFormat
+        {
+            get
+            {
+                if (Own) return format ?? (format = new ParagraphFormat());
+                var ps = story.Over(Start, End).Select(r => r.ParagraphFormat).ToList();
+                return new ParagraphFormat
+                {
+                    Alignment = Same(ps, p => p.Alignment, (WdParagraphAlignment)9999999),
+                    FirstLineIndent = Same(ps, p => p.FirstLineIndent, 9999999f),
+                    LineSpacing = Same(ps, p => p.LineSpacing, 9999999f), SpaceAfter = Same(ps, p => p.SpaceAfter, 9999999f)
+                };
+            }
+            set => format = value;
+        }
+
+        public ListFormat ListFormat
+        {
+            get => Own ? list ?? (list = new ListFormat()) : story.Over(Start, End).First().ListFormat;
+            set => list = value;
+        }
+
+        static V Same<T, V>(List<T> xs, Func<T, V> f, V mixed) => xs.Select(f).Distinct().Count() == 1 ? f(xs[0]) : mixed;
     }
 
     public class Font
@@ -79,6 +197,8 @@ namespace Microsoft.Office.Interop.Word
         public WdColorIndex ColorIndex { get; set; }
         public int Scaling { get; set; }
         public Shading Shading { get; set; } = new Shading();
+        // The outline of the characters (Word 2010's text effects); the flat XML writes it as w14:textOutline.
+        public LineFormat Line { get; set; } = new LineFormat();
     }
 
     public class ParagraphFormat
@@ -105,24 +225,21 @@ namespace Microsoft.Office.Interop.Word
 
     public class Border
     {
+        public WdBorderType Type { get; set; }
         public bool Visible { get; set; }
         public WdColor Color { get; set; }
         public WdLineStyle LineStyle { get; set; }
         public WdLineWidth LineWidth { get; set; }
     }
 
+    // Borders by type; one the document does not give is a border with no line.
     public class Borders : StubCollection<Border>
     {
-        readonly Dictionary<WdBorderType, Border> byType = new Dictionary<WdBorderType, Border>();
         public WdLineStyle OutsideLineStyle { get; set; }
-        public Border this[WdBorderType Index]
-        {
-            get { if (!byType.TryGetValue(Index, out var b)) byType[Index] = b = Add(new Border()); return b; }
-            set { byType[Index] = value; }
-        }
+        public Border this[WdBorderType Index] => Items.FirstOrDefault(b => b.Type == Index) ?? Add(new Border { Type = Index });
     }
 
-    public class Paragraph { public Range Range { get; set; } = new Range(); }
+    public class Paragraph { Range range = new Range(); public Range Range { get => range.Fresh(); set => range = value; } }
     public class Paragraphs : StubCollection<Paragraph> { }
 
     public class PageSetup
@@ -156,7 +273,8 @@ namespace Microsoft.Office.Interop.Word
 
     public class HeaderFooter
     {
-        public Range Range { get; set; } = new Range();
+        Range range = new Range();
+        public Range Range { get => range.Fresh(); set => range = value; }
         public PageNumbers PageNumbers { get; set; } = new PageNumbers();
     }
     public class HeadersFooters : StubCollection<HeaderFooter> { }
@@ -170,24 +288,29 @@ namespace Microsoft.Office.Interop.Word
 
     public class Footnote
     {
-        public Range Range { get; set; } = new Range();
-        public Range Reference { get; set; } = new Range();
+        Range range = new Range(), reference = new Range();
+        public Range Range { get => range.Fresh(); set => range = value; }
+        public Range Reference { get => reference.Fresh(); set => reference = value; }
     }
     public class Footnotes : StubCollection<Footnote> { public WdNoteNumberStyle NumberStyle { get; set; } }
 
     public class Hyperlink
     {
+        string text;
         public string Address { get; set; }
         public string SubAddress { get; set; }
-        public string TextToDisplay { get; set; }
-        public Range Range { get; set; } = new Range();
+        // As in Word, the text shown is the text of the hyperlink's range unless the document gives one.
+        public string TextToDisplay { get => text ?? Range.Text; set => text = value; }
+        Range range = new Range();
+        public Range Range { get => range.Fresh(); set => range = value; }
     }
     public class Hyperlinks : StubCollection<Hyperlink> { }
 
     public class Field
     {
         public WdFieldType Type { get; set; }
-        public Range Code { get; set; } = new Range();
+        Range code = new Range();
+        public Range Code { get => code.Fresh(); set => code = value; }
         public InlineShape InlineShape { get; set; }
         public OLEFormat OLEFormat { get; set; }
     }
@@ -212,9 +335,11 @@ namespace Microsoft.Office.Interop.Word
         public string AlternativeText { get; set; }
         public float Width { get; set; }
         public float Height { get; set; }
-        public Range Range { get; set; } = new Range();
+        Range range = new Range();
+        public Range Range { get => range.Fresh(); set => range = value; }
         public Chart Chart { get; set; }
-        public TextEffectFormat TextEffect { get; set; } = new TextEffectFormat();
+        // Only WordArt has a text effect; for any other inline shape it is missing, as Word refuses it.
+        public TextEffectFormat TextEffect { get; set; }
     }
     public class InlineShapes : StubCollection<InlineShape> { }
 
@@ -228,7 +353,8 @@ namespace Microsoft.Office.Interop.Word
         public float Width { get; set; }
         public float Height { get; set; }
         public int ZOrderPosition { get; set; }
-        public Range Anchor { get; set; } = new Range();
+        Range anchor = new Range();
+        public Range Anchor { get => anchor.Fresh(); set => anchor = value; }
         public CanvasShapes CanvasItems { get; set; } = new CanvasShapes();
         public Chart Chart { get; set; }
         public OLEFormat OLEFormat { get; set; }
@@ -243,8 +369,10 @@ namespace Microsoft.Office.Interop.Word
 
     public class TextFrame
     {
-        public MsoTriState HasText { get; set; }
-        public Range TextRange { get; set; } = new Range();
+        Range range = new Range();
+        public Range TextRange { get => range.Fresh(); set => range = value; }
+        // Word tells whether the frame holds text from its text.
+        public MsoTriState HasText => string.IsNullOrEmpty(TextRange.Text?.TrimEnd('\r')) ? MsoTriState.msoFalse : MsoTriState.msoTrue;
     }
 
     public class TextEffectFormat
@@ -269,8 +397,8 @@ namespace Microsoft.Office.Interop.Word
     {
         public MsoTriState Visible { get; set; }
         public MsoFillType Type { get; set; }
-        public int Pattern { get; set; }
-        public int GradientStyle { get; set; }
+        public MsoPatternType Pattern { get; set; }
+        public MsoGradientStyle GradientStyle { get; set; }
         public int GradientVariant { get; set; }
         public ColorFormat BackColor { get; set; } = new ColorFormat();
         public ColorFormat ForeColor { get; set; } = new ColorFormat();
@@ -294,7 +422,8 @@ namespace Microsoft.Office.Interop.Word
 
     public class Cell
     {
-        public Range Range { get; set; } = new Range();
+        Range range = new Range();
+        public Range Range { get => range.Fresh(); set => range = value; }
         public Borders Borders { get; set; } = new Borders();
         public Shading Shading { get; set; } = new Shading();
     }
@@ -306,10 +435,16 @@ namespace Microsoft.Office.Interop.Word
 
     public class Table
     {
-        public Range Range { get; set; } = new Range();
+        // The table's range is where the document laid it out in the main story.
+        internal Range range = new Range();
+        public Range Range => range.Fresh();
         public Borders Borders { get; set; } = new Borders();
         public Rows Rows { get; set; } = new Rows();
-        public Columns Columns { get; set; } = new Columns();
+        // The grid has as many columns as the widest row has cells.
+        public Columns Columns
+        {
+            get { var c = new Columns(); for (int i = Rows.Select(r => r.Cells.Count).DefaultIfEmpty(0).Max(); i > 0; i--) c.Add(new Column()); return c; }
+        }
 
         // As in Word, a position that merging removed from the row does not exist and throws.
         public Cell Cell(int Row, int Column)
@@ -327,7 +462,7 @@ namespace Microsoft.Office.Interop.Word
     public class Panes : StubCollection<Pane> { }
     public class Page { public Breaks Breaks { get; set; } = new Breaks(); }
     public class Pages : StubCollection<Page> { }
-    public class Break { public Range Range { get; set; } = new Range(); }
+    public class Break { Range range = new Range(); public Range Range { get => range.Fresh(); set => range = value; } }
     public class Breaks : StubCollection<Break> { }
 
     public enum WdAlertLevel { wdAlertsNone = 0, wdAlertsMessageBox = -2, wdAlertsAll = -1 }

@@ -2,7 +2,8 @@ using WELTERIX;
 
 namespace WELTERIX.Acce.itq
 {
-    public class VLand : WELTERIX.VLand
+    [System.Serializable]
+    public class VLand : WELTERIX.Acce.VLand
     {
         /// <summary>
         /// Hides the base property; the getter casts the stored office to UOffice.
