@@ -17,7 +17,7 @@ public class CPanel:Panel{
 		divi0_panel=_divi0;
 		if(divi0_panel==null)return;
 
-		// Each UPillar advances xOrigin by ref, so pillars are placed left to right starting at x
+		// Each UPillar advances xOrigin by ref, so pillars are stacked top to bottom starting at y
 		// = 4.
 		int xOrigin=4;
 		foreach(TDivi oki in divi0_panel.ram_divi){

@@ -1698,7 +1698,7 @@ namespace WELTERIX
                 }
                 else
                 {
-                    mom.s1nQuot1(nQuot_divi);
+                    mom.s1nQuot1(mom.nQuot_divi);
                 }
                 return;
             }

@@ -27,10 +27,9 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			{
 				try
 				{
-					// Creates PowerPoint by COM class ID. Any failure is taken to mean PowerPoint
-					// is not installed, and the application exits.
-					Type type  =  Type.GetTypeFromCLSID( new Guid( "91493441-5A91-11CF-8700-00AA0060263B" ) );
-					x_appl  =  (Scri.Application) Activator.CreateInstance(type);
+					// Creates PowerPoint. Any failure is taken to mean PowerPoint is not
+					// installed, and the application exits.
+					x_appl  =  new Scri.Application();
 				}
 				catch
 				{

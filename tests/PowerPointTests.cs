@@ -1,0 +1,81 @@
+using Xunit;
+
+namespace WELTERIX.Tests
+{
+    /// <summary>
+    /// Each PowerPoint grader scores its sample candidate (tests/data/PowerPoint) against its key
+    /// through the program's own path; every candidate holds one mistake.
+    /// </summary>
+    public class PowerPointTests
+    {
+        static TDivi Grade(xeSupervise _body, xeMutant _mutant, string _name)
+        {
+            tat.xSupervise = _body;
+            tat.xMutant = _mutant;
+            Qaa.vInit_qa(true);
+            Behind.Window();
+            string key = Behind.Data("PowerPoint/" + _name + "_key.pptx");
+            tat.sun.NewEart(key);
+            tat.r_E.s0Crit(key, true);
+            tat.r_E.s2Stud(Behind.Data("PowerPoint/" + _name + "_cand.pptx"));
+            tat.xMutant = xeMutant.norm;
+            return tat.r_E.kLanu.kRooc_Root.divi0_Land;
+        }
+
+        static TDivi Find(TDivi _di, string _s)
+        {
+            foreach (TDivi di in _di.ram_divi)
+            {
+                TDivi found = di.s0_divi == _s ? di : Find(di, _s);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        static void AssertWrong(TDivi _di)
+        {
+            Assert.True(_di.kb_wrong_divi);
+            Assert.Equal(0, _di.nQuot1_divi);
+        }
+
+        [Fact]
+        public void ETestLandMarksWrongLayout()
+        {
+            TDivi root = Grade(xeSupervise.prometric, xeMutant.norm, "etest");
+            Assert.IsType<Powe.VLand>(tat.r_E.kLanu);
+            Assert.Equal(111, root.nQuot_divi);
+            Assert.Equal(106, root.nQuot1_divi);
+            AssertWrong(Find(Find(root, "슬라이드2 작성 및 기능설정"), "슬라이드 레이아웃 지정"));
+        }
+
+        [Fact]
+        public void ItqLandMarksWrongFontSize()
+        {
+            TDivi root = Grade(xeSupervise.itq, xeMutant.norm, "itq");
+            Assert.IsType<Powe.itq.VLand>(tat.r_E.kLanu);
+            Assert.Equal(100, root.nQuot_divi);
+            Assert.Equal(92, root.nQuot1_divi);
+            AssertWrong(Find(Find(root, "글자있는 도형"), "크기"));
+        }
+
+        [Fact]
+        public void DiatLandMarksWrongPictureSize()
+        {
+            TDivi root = Grade(xeSupervise.diat, xeMutant.norm, "diat");
+            Assert.IsType<Powe.diat.VLand>(tat.r_E.kLanu);
+            Assert.Equal(45, root.nQuot_divi);
+            Assert.Equal(43, root.nQuot1_divi);
+            AssertWrong(Find(Find(root, "그림"), "크기"));
+        }
+
+        [Fact]
+        public void LeadersLandMarksWrongLineSpacing()
+        {
+            TDivi root = Grade(xeSupervise.prometric, xeMutant.leaders, "leader");
+            Assert.IsType<Powe.VLandLeader>(tat.r_E.kLanu);
+            Assert.Equal(126, root.nQuot_divi);
+            Assert.Equal(120, root.nQuot1_divi);
+            AssertWrong(Find(root, "줄간격"));
+        }
+    }
+}
