@@ -21,12 +21,8 @@ public static UEart zw
 public void makeAppli()
 	{
 	try{
-	// Starts Excel by its COM class id. If that fails, Excel cannot be created, so the program
-	// flags itself and exits.
-	x_applic=(Microsoft.Office.Interop.Excel.Application)
-	Activator.CreateInstance(
-	System.Type.GetTypeFromCLSID(
-	new Guid("00024500-0000-0000-C000-000000000046")));
+	// Starts Excel. If that fails, Excel cannot be created, so the program flags itself and exits.
+	x_applic=new Microsoft.Office.Interop.Excel.Application();
 	// Suppressing dialogs keeps prompts from stalling the automated open and close.
 	x_applic.DisplayAlerts=false;
 	}

@@ -8,13 +8,8 @@ namespace WELTERIX.Hang
 [Serializable]
 public class VLandLeader: VLand
 {
-    /// <summary>
-    /// The base cook_root is called twice, so its items are registered twice before the leader's
-    /// own paper item is added.
-    /// </summary>
     public override void cook_root(WELTERIX.VLand _rooCrit)
   {
-    base.cook_root(_rooCrit);
     base.cook_root(_rooCrit);
 
     VLand track=(VLand)_rooCrit;

@@ -22,15 +22,22 @@ namespace Microsoft.Office.Interop.Excel
             object Origin = null, object Delimiter = null, object Editable = null, object Notify = null,
             object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null)
         {
-            return base.Add(new Workbook { Application = Application, FullName = Path.GetFullPath(Filename), Name = Path.GetFileName(Filename) });
+            if (!File.Exists(Filename)) throw new FileNotFoundException("Excel cannot find the file.", Filename);
+            var wb = StubXml.Load<Workbook>(Filename);
+            wb.Application = Application; wb.FullName = Path.GetFullPath(Filename); wb.Name = Path.GetFileName(Filename);
+            foreach (var ws in wb.Worksheets)
+            {
+                ws.Link();
+                foreach (var o in ws.ChartObjectItems) foreach (var se in o.Chart.SeriesItems) se.Book = wb;
+            }
+            foreach (var c in wb.Charts) foreach (var se in c.SeriesItems) se.Book = wb;
+            return base.Add(wb);
         }
+        // A new workbook with one empty worksheet (the only template the program asks for).
         public Workbook Add(object Template = null)
         {
             var wb = base.Add(new Workbook { Application = Application, Name = "Book" + (Count + 1) });
-            if (Template is XlWBATemplate t && t == XlWBATemplate.xlWBATChart)
-                wb.Charts.Add(new Chart { Name = "Chart1", Parent = wb });
-            else
-                wb.Worksheets.Add(new Worksheet { Name = "Sheet1", Parent = wb });
+            wb.Worksheets.Add(new Worksheet { Name = "Sheet1" });
             return wb;
         }
     }
@@ -42,7 +49,7 @@ namespace Microsoft.Office.Interop.Excel
         public string FullName { get; set; }
         public Worksheets Worksheets { get; set; } = new Worksheets();
         public Charts Charts { get; set; } = new Charts();
-        public Microsoft.Vbe.Interop.VBProject VBProject { get; set; }
+        public Microsoft.Vbe.Interop.VBProject VBProject { get; set; } = new Microsoft.Vbe.Interop.VBProject();
         // Gives Workbooks a new list without this workbook, so a loop over the old list can go on.
         public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
         {
@@ -55,6 +62,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             FullName = Path.GetFullPath((string)Filename);
             Name = Path.GetFileName(FullName);
+            StubXml.Save(this, FullName);
         }
     }
 

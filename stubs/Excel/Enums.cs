@@ -4,7 +4,7 @@ namespace Microsoft.Office.Interop.Excel
     public enum Constants
     {
         xlBottom = -4107, xlCenter = -4108, xlDistributed = -4117, xlJustify = -4130, xlLeft = -4131,
-        xlRight = -4152, xlTop = -4160, xlFill = 5, xlGeneral = 1, xlNone = -4142, xlAutomatic = -4105
+        xlRight = -4152, xlTop = -4160, xlFill = 5, xlCenterAcrossSelection = 7
     }
     public enum XlHAlign
     {
@@ -61,6 +61,6 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlSheetVisibility { xlSheetHidden = 0, xlSheetVeryHidden = 2, xlSheetVisible = -1 }
     public enum XlFileFormat { xlWorkbookNormal = -4143 }
     public enum XlSaveAsAccessMode { xlNoChange = 1, xlShared = 2, xlExclusive = 3 }
-    public enum XlWBATemplate { xlWBATChart = -4109, xlWBATWorksheet = -4167 }
+    public enum XlWBATemplate { xlWBATWorksheet = -4167 }
     public enum XlLayoutRowType { xlCompactRow = 0, xlTabularRow = 1, xlOutlineRow = 2 }
 }

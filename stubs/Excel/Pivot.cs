@@ -5,7 +5,6 @@ namespace Microsoft.Office.Interop.Excel
 {
     public class PivotTable
     {
-        public string Name { get; set; }
         public string NullString { get; set; } = "";
         public bool MergeLabels { get; set; }
         public bool RowGrand { get; set; }
@@ -43,12 +42,10 @@ namespace Microsoft.Office.Interop.Excel
 
     public class ListObject
     {
-        public string Name { get; set; }
         public TableStyle TableStyle { get; set; }
     }
     public class TableStyle
     {
-        public string Name { get; set; }
         public string NameLocal { get; set; }
     }
 
@@ -57,7 +54,6 @@ namespace Microsoft.Office.Interop.Excel
         public string Name { get; set; }
         public Range ChangingCells { get; set; }
         public object Values { get; set; }
-        public string Comment { get; set; }
         [System.Runtime.CompilerServices.IndexerName("_Default")]
         public object this[object Index] =>
             Range.Absent(Index) || !(Values is System.Array a) ? Values : a.GetValue(a.GetLowerBound(0) + System.Convert.ToInt32(Index) - 1);

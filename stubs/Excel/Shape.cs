@@ -49,12 +49,11 @@ namespace Microsoft.Office.Interop.Excel
     }
     public class ShadowFormat
     {
-        public MsoTriState Visible { get; set; }
         public MsoShadowType Type { get; set; }
     }
     public class TextFrame
     {
-        public XlHAlign HorizontalAlignment { get; set; } = XlHAlign.xlHAlignGeneral;
+        public XlHAlign HorizontalAlignment { get; set; } = XlHAlign.xlHAlignLeft;
         public XlVAlign VerticalAlignment { get; set; } = XlVAlign.xlVAlignTop;
         public string Text { get; set; }
         public Font Font { get; set; } = new Font();
@@ -85,13 +84,11 @@ namespace Microsoft.Office.Interop.Excel
     public class OLEFormat
     {
         public object Object { get; set; }
-        public string ProgID { get; set; }
     }
     public class Comment
     {
         public Shape Shape { get; set; } = new Shape { Type = MsoShapeType.msoComment };
         public bool Visible { get; set; }
-        public string Author { get; set; }
     }
     public class Comments : StubCollection<Comment> { }
 }

@@ -70,6 +70,8 @@ namespace Microsoft.Office.Core
         {
             var el = doc.CreateElement(name);
             seen.Add(obj);
+            object fresh = null;   // a new object of the type: values equal to its own need not be written
+            try { fresh = Activator.CreateInstance(obj.GetType()); } catch { }
             foreach (var p in obj.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 if (!p.CanRead || !p.CanWrite || p.GetIndexParameters().Length > 0 || p.Name == "Parent" || p.Name == "Application")
@@ -79,7 +81,7 @@ namespace Microsoft.Office.Core
                     continue;
                 if (v is string || v is bool || v is Enum || v.GetType().IsPrimitive || v is decimal || v is DateTime)
                 {
-                    if (!v.Equals(p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null))
+                    if (!v.Equals(fresh != null ? p.GetValue(fresh) : p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null))
                         el.SetAttribute(p.Name, v is IFormattable f ? f.ToString(null, CultureInfo.InvariantCulture) : v.ToString());
                 }
                 else if (Item(v.GetType()) != null)
@@ -117,6 +119,7 @@ namespace Microsoft.Office.Core
             var named = t.Assembly.GetType(t.Namespace + "." + name);
             if (named != null && t.IsAssignableFrom(named) && !named.IsAbstract && !named.IsInterface) t = named;
             if (t.IsInterface || t.IsAbstract) t = t.Assembly.GetType(t.Namespace + "." + t.Name.TrimStart('_')) ?? t;
+            if (t.IsInterface || t.IsAbstract) t = t.Assembly.GetType(t.Namespace + "." + t.Name + "Class") ?? t;   // Name -> NameClass
             return Activator.CreateInstance(t);
         }
 

@@ -201,6 +201,7 @@ namespace WELTERIX.Exce.rendabex
                         di_p.kb_shareQuo = true;
                         fleshFormu = new VFleshFormu();
                         fleshFormu.s0_block(_s.UsedRange);
+                        fleshFormu.s0va_block();
                         if (fleshFormu.eat_fleshFormu(di_p, _s, vla_crit))
                             continue;
                         fleshFormu = null;

@@ -19,7 +19,7 @@ nStep_borderPage ++;
 
 XmlNode no1 = _no[ "PAGEBORDERFILL" ]; 
 
-string s1 = Qa.gsAttri( no1, "BorferFill" );
+string s1 = Qa.gsAttri( no1, "BorderFill" );
 // With no border attribute the step stays below 100, so the next section gets a try.
 if( s1 == null ) return;
 

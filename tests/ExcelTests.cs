@@ -1,0 +1,44 @@
+using Xunit;
+
+namespace WELTERIX.Tests
+{
+    /// <summary>
+    /// Each Excel grader scores its sample candidate (tests/data/Excel) through the program's own
+    /// path, on the Excel stand-in; each candidate holds one wrong result.
+    /// </summary>
+    public class ExcelTests
+    {
+        static TDivi Grade(xeSupervise sup, xeMutant mut, string key, string cand)
+        {
+            tat.xSupervise = sup; tat.xMutant = mut;
+            Qaa.vInit_qa(true);
+            Behind.Window();
+            tat.sun.NewEart(Behind.Data(key));
+            tat.r_E.s0Crit(Behind.Data(key), true);
+            tat.r_E.s2Stud(Behind.Data(cand));
+            return tat.r_E.kLanu.kRooc_Root.divi0_Land;
+        }
+        static TDivi Find(TDivi d, string name)
+        {
+            if (d.s0_divi == name) return d;
+            foreach (TDivi c in d.ram_divi)
+                if (Find(c, name) is TDivi f) return f;
+            return null;
+        }
+        static void Check(TDivi root, int total, int max, string wrong)
+        {
+            Assert.Equal(max, root.nQuot_divi);
+            Assert.Equal(total, root.nQuot1_divi);
+            TDivi d = Find(root, wrong);
+            Assert.True(d.kb_wrong_divi);
+            Assert.Equal(0, d.nQuot1_divi);
+        }
+
+        [Fact] public void ETest() => Check(Grade(xeSupervise.prometric, xeMutant.norm, "Excel/etest_key.xlsx", "Excel/etest_cand.xlsx"), 192, 212, "함수1");
+        [Fact] public void Itq() => Check(Grade(xeSupervise.itq, xeMutant.norm, "Excel/itq_key.xlsx", "Excel/itq_cand.xlsx"), 280, 400, "함수");
+        [Fact] public void Diat() => Check(Grade(xeSupervise.diat, xeMutant.norm, "Excel/diat_key.xlsx", "Excel/diat_cand.xlsx"), 60, 80, "함수");
+        [Fact] public void Korcham() => Check(Grade(xeSupervise.korcham, xeMutant.norm, "Excel/korcham_key.xlsx", "Excel/korcham_cand.xlsx"), 45, 55, "[C3:C3]");
+        [Fact] public void Korcham2() => Check(Grade(xeSupervise.korcham2, xeMutant.norm, "Excel/korcham2_key.xlsx", "Excel/korcham2_cand.xlsx"), 45, 65, "[D3:D3]");
+        [Fact] public void Leaders() => Check(Grade(xeSupervise.prometric, xeMutant.leaders, "Excel/leader_key.xlsx", "Excel/leader_cand.xlsx"), 308, 400, "과제1-5, 함수");
+    }
+}

@@ -1,0 +1,99 @@
+using Xunit;
+
+namespace WELTERIX.Tests
+{
+    /// <summary>
+    /// Each Hangul grader reads a key and a candidate (HWPML under .hwp, tests/data/Hangul) through
+    /// the program's own path; every candidate holds one mistake.
+    /// </summary>
+    public class HangulTests
+    {
+        static TDivi Grade(xeSupervise _sup, xeMutant _mut, string _key, string _cand)
+        {
+            xeSupervise sup = tat.xSupervise;
+            xeMutant mut = tat.xMutant;
+            try
+            {
+                tat.xSupervise = _sup;
+                tat.xMutant = _mut;
+                Qaa.vInit_qa(true);
+                Behind.Window();
+                tat.sun.NewEart(Behind.Data("Hangul/" + _key));
+                tat.r_E.s0Crit(Behind.Data("Hangul/" + _key), true);
+                tat.r_E.s2Stud(Behind.Data("Hangul/" + _cand));
+                return tat.r_E.kLanu.kRooc_Root.divi0_Land;
+            }
+            finally
+            {
+                tat.xSupervise = sup;
+                tat.xMutant = mut;
+                Qaa.vInit_qa(true);
+            }
+        }
+
+        static TDivi Find(TDivi _di, params string[] _names)
+        {
+            foreach (string s in _names)
+                _di = Find1(_di, s);
+            return _di;
+        }
+
+        static TDivi Find1(TDivi _di, string _s)
+        {
+            foreach (TDivi di in _di.ram_divi)
+            {
+                TDivi re = di.s0_divi == _s ? di : Find1(di, _s);
+                if (re != null) return re;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ETestCountsTypoInBodyText()
+        {
+            TDivi root = Grade(xeSupervise.prometric, xeMutant.norm, "etest_key.hwp", "etest_cand.hwp");
+            TDivi wrong = Find(root, "본문 내용 입력", "내용입력");
+            Assert.True(wrong.kb_wrong_divi);
+            Assert.Equal(29, wrong.nQuot1_divi);
+            Assert.False(Find(root, "용지 설정 및 여백 설정").kb_wrong_divi);
+            // The search answers need URLs and captures, which the sample has not: 20 points.
+            Assert.Equal("151/172", root.ksTotal0);
+        }
+
+        [Fact]
+        public void ItqMarksWrongFontOfKoreanParagraph()
+        {
+            TDivi root = Grade(xeSupervise.itq, xeMutant.norm, "itq_key.hwp", "itq_cand.hwp");
+            TDivi wrong = Find(root, "한글", "글자모양");
+            Assert.True(wrong.kb_wrong_divi);
+            Assert.Equal(0, wrong.nQuot1_divi);
+            Assert.Equal(10, Find(root, "한글", "내용").nQuot1_divi);
+            Assert.Equal("265/270", root.ksTotal0);
+        }
+
+        [Fact]
+        public void DiatMarksWrongPageBorder()
+        {
+            TDivi root = Grade(xeSupervise.diat, xeMutant.norm, "diat_key.hwp", "diat_cand.hwp");
+            TDivi wrong = Find(root, "테두리", "테두리 설정");
+            Assert.True(wrong.kb_wrong_divi);
+            Assert.Equal(0, wrong.nQuot1_divi);
+            Assert.Equal(0, Find(root, "기본", "내용").nQuot1_divi);
+            Assert.Equal("161/164", root.ksTotal0);
+        }
+
+        [Fact]
+        public void LeadersMarksWrongMargin()
+        {
+            TDivi root = Grade(xeSupervise.prometric, xeMutant.leaders, "leaders_key.hwp", "leaders_cand.hwp");
+            TDivi wrong = Find(root, "과제1-1, 용지 설정 지정하기");
+            Assert.True(wrong.kb_wrong_divi);
+            Assert.Equal(0, wrong.nQuot1_divi);
+            Assert.True(Find(root, "과제1-1, 용지 설정 지정하기", "여백 설정").kb_wrong_divi);
+            Assert.Equal(30, Find(root, "과제2-2", "내용입력").nQuot1_divi);
+            // Lost besides the margin: the search answers' URLs and captures (30), and 정보검색1 (8),
+            // whose slot 0,0 the base land's paper item also takes.
+            Assert.Equal("136/184", root.ksTotal0);
+        }
+    }
+}
