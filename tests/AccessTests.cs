@@ -1,33 +1,15 @@
 using Xunit;
+using static WELTERIX.Tests.Behind;
 
 namespace WELTERIX.Tests
 {
     // Access answer keys come as a pair, <name>_정답.accdb (answer) and <name>_문제.accdb (question).
     public class AccessTests
     {
-        static TDivi Grade(xeSupervise body, string key, string cand)
-        {
-            tat.xSupervise = body;
-            Qaa.vInit_qa(true);
-            Behind.Window();
-            tat.sun.NewEart(Behind.Data(key));
-            tat.r_E.s0Crit(Behind.Data(key), true);
-            tat.r_E.s2Stud(Behind.Data(cand));
-            return tat.r_E.kLanu.kRooc_Root.divi0_Land;
-        }
-
-        static TDivi Find(TDivi d, string name)
-        {
-            if (d.s0_divi == name) return d;
-            foreach (TDivi c in d.ram_divi)
-                if (Find(c, name) is TDivi f) return f;
-            return null;
-        }
-
         [Fact]
         public void ItqMarksTheRelationWithoutCascadeUpdateWrong()
         {
-            TDivi root = Grade(xeSupervise.itq, "Access/itq_정답.accdb", "Access/itq_cand.accdb");
+            TDivi root = Grade(xeSupervise.itq, xeMutant.norm, "Access/itq_정답.accdb", "Access/itq_cand.accdb");
             Assert.IsType<Acce.itq.VLand>(tat.r_E.kLanu);
             Assert.Equal(95, root.nQuot_divi);
             Assert.Equal(90, root.nQuot1_divi);
@@ -38,7 +20,7 @@ namespace WELTERIX.Tests
         [Fact]
         public void ChamberMarksTheFormWithNavigationButtonsWrong()
         {
-            TDivi root = Grade(xeSupervise.korcham, "Access/korcham_정답.accdb", "Access/korcham_cand.accdb");
+            TDivi root = Grade(xeSupervise.korcham, xeMutant.norm, "Access/korcham_정답.accdb", "Access/korcham_cand.accdb");
             Assert.IsType<Acce.VLand>(tat.r_E.kLanu);
             Assert.Equal(95, root.nQuot_divi);
             Assert.Equal(89, root.nQuot1_divi);

@@ -1,4 +1,5 @@
 using Xunit;
+using static WELTERIX.Tests.Behind;
 
 namespace WELTERIX.Tests
 {
@@ -8,23 +9,6 @@ namespace WELTERIX.Tests
     /// </summary>
     public class ExcelTests
     {
-        static TDivi Grade(xeSupervise sup, xeMutant mut, string key, string cand)
-        {
-            tat.xSupervise = sup; tat.xMutant = mut;
-            Qaa.vInit_qa(true);
-            Behind.Window();
-            tat.sun.NewEart(Behind.Data(key));
-            tat.r_E.s0Crit(Behind.Data(key), true);
-            tat.r_E.s2Stud(Behind.Data(cand));
-            return tat.r_E.kLanu.kRooc_Root.divi0_Land;
-        }
-        static TDivi Find(TDivi d, string name)
-        {
-            if (d.s0_divi == name) return d;
-            foreach (TDivi c in d.ram_divi)
-                if (Find(c, name) is TDivi f) return f;
-            return null;
-        }
         static void Check(TDivi root, int total, int max, string wrong)
         {
             Assert.Equal(max, root.nQuot_divi);

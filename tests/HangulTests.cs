@@ -1,4 +1,5 @@
 using Xunit;
+using static WELTERIX.Tests.Behind;
 
 namespace WELTERIX.Tests
 {
@@ -8,45 +9,8 @@ namespace WELTERIX.Tests
     /// </summary>
     public class HangulTests
     {
-        static TDivi Grade(xeSupervise _sup, xeMutant _mut, string _key, string _cand)
-        {
-            xeSupervise sup = tat.xSupervise;
-            xeMutant mut = tat.xMutant;
-            try
-            {
-                tat.xSupervise = _sup;
-                tat.xMutant = _mut;
-                Qaa.vInit_qa(true);
-                Behind.Window();
-                tat.sun.NewEart(Behind.Data("Hangul/" + _key));
-                tat.r_E.s0Crit(Behind.Data("Hangul/" + _key), true);
-                tat.r_E.s2Stud(Behind.Data("Hangul/" + _cand));
-                return tat.r_E.kLanu.kRooc_Root.divi0_Land;
-            }
-            finally
-            {
-                tat.xSupervise = sup;
-                tat.xMutant = mut;
-                Qaa.vInit_qa(true);
-            }
-        }
-
-        static TDivi Find(TDivi _di, params string[] _names)
-        {
-            foreach (string s in _names)
-                _di = Find1(_di, s);
-            return _di;
-        }
-
-        static TDivi Find1(TDivi _di, string _s)
-        {
-            foreach (TDivi di in _di.ram_divi)
-            {
-                TDivi re = di.s0_divi == _s ? di : Find1(di, _s);
-                if (re != null) return re;
-            }
-            return null;
-        }
+        static TDivi Grade(xeSupervise _sup, xeMutant _mut, string _key, string _cand) =>
+            Behind.Grade(_sup, _mut, "Hangul/" + _key, "Hangul/" + _cand);
 
         [Fact]
         public void ETestCountsTypoInBodyText()

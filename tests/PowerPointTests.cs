@@ -1,4 +1,5 @@
 using Xunit;
+using static WELTERIX.Tests.Behind;
 
 namespace WELTERIX.Tests
 {
@@ -8,29 +9,8 @@ namespace WELTERIX.Tests
     /// </summary>
     public class PowerPointTests
     {
-        static TDivi Grade(xeSupervise _body, xeMutant _mutant, string _name)
-        {
-            tat.xSupervise = _body;
-            tat.xMutant = _mutant;
-            Qaa.vInit_qa(true);
-            Behind.Window();
-            string key = Behind.Data("PowerPoint/" + _name + "_key.pptx");
-            tat.sun.NewEart(key);
-            tat.r_E.s0Crit(key, true);
-            tat.r_E.s2Stud(Behind.Data("PowerPoint/" + _name + "_cand.pptx"));
-            tat.xMutant = xeMutant.norm;
-            return tat.r_E.kLanu.kRooc_Root.divi0_Land;
-        }
-
-        static TDivi Find(TDivi _di, string _s)
-        {
-            foreach (TDivi di in _di.ram_divi)
-            {
-                TDivi found = di.s0_divi == _s ? di : Find(di, _s);
-                if (found != null) return found;
-            }
-            return null;
-        }
+        static TDivi Grade(xeSupervise _body, xeMutant _mutant, string _name) =>
+            Behind.Grade(_body, _mutant, "PowerPoint/" + _name + "_key.pptx", "PowerPoint/" + _name + "_cand.pptx");
 
         static void AssertWrong(TDivi _di)
         {
