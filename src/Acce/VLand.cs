@@ -101,8 +101,9 @@ namespace WELTERIX.Acce
 
 		/// <summary>
 		/// Loads the answer file into flax, reading the rest of it through Eat_Root, and the
-		/// question file into bFlax, then scores the difference. The answer must be read first: wharf runs on flax while Flax.zz still points
-		/// at bFlax, so it compares the answer against the question.
+		/// question file into bFlax, then scores the difference. The answer must be read first:
+		/// wharf runs on flax while Flax.zz still points at bFlax, so it compares the answer
+		/// against the question.
 		/// </summary>
 		public override bool tripe(WELTERIX.VLand _land, WELTERIX.UOffice _uoff, string _s)
 		{
