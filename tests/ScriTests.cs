@@ -33,6 +33,8 @@ namespace WELTERIX.Tests
         {
             Assert.Equal(8, UScri.gnQuota_scri(Script("가나 다라"), Script("가나다마"), 10, 1, false));
             Assert.Equal(9, UScri.gnQuota_scri(Script("가나 다라"), Script("가나다마"), 10, 1, true));
+            Assert.Equal(9, UScri.gnQuota_scri(Script("가나 다라"), Script("가나다마"), 10, -2, false));   // one point per two mistakes
+            Assert.Equal(0, UScri.gnQuota_scri(Script("가나 다라"), Script("가나다마"), 1, 1, false));     // floored at 0
         }
     }
 }
