@@ -23,9 +23,11 @@ namespace WELTERIX.Tests
         {
             TDivi root = Grade(xeSupervise.prometric, xeMutant.norm, "etest");
             Assert.IsType<Powe.VLand>(tat.r_E.kLanu);
-            Assert.Equal(111, root.nQuot_divi);
-            Assert.Equal(106, root.nQuot1_divi);
+            Assert.Equal(205, root.nQuot_divi);
+            Assert.Equal(200, root.nQuot1_divi);
             AssertWrong(Find(Find(root, "슬라이드2 작성 및 기능설정"), "슬라이드 레이아웃 지정"));
+            // Slide 4's figures make its arrangement and the slide firm, so slide 3 is not read into it.
+            Assert.Equal("Ok", Find(root, "슬라이드4 작성 및 기능설정", "배열").answe.ob_answe);
         }
 
         [Fact]

@@ -321,6 +321,7 @@ namespace WELTERIX.Powe
             else b= o.nCounLine_land > 3;
             Fuddle fuddle = _land.zrome0;
             fuddle.arShape_vrome = al1;
+            fuddle.nCounFigure = al1.Count;
             fuddle.bLine_rome = b;
             // More than three figures marks the slide firm. Any figure at all marks the
             // arrangement "Ok".
