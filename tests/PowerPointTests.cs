@@ -48,6 +48,8 @@ namespace WELTERIX.Tests
             Assert.Equal(45, root.nQuot_divi);
             Assert.Equal(43, root.nQuot1_divi);
             AssertWrong(Find(Find(root, "그림"), "크기"));
+            // The slide master's own shape (placeholders aside) fills the master's items.
+            Assert.Equal("정보기술자격, ", Find(root, "슬라이드 마스터", "텍스트").answe.ob_answe);
         }
 
         [Fact]

@@ -30,6 +30,12 @@ namespace WELTERIX.Powe
         public void eat_master0(PowerPoint.Master _ma)
         {
             ((VLand)VLand.land).heaFooters.eat_heafoos(_ma.HeadersFooters, -1);
+            foreach (PowerPoint.Shape sh in _ma.Shapes)
+            {
+                if (sh.Type == Office.MsoShapeType.msoPlaceholder) continue;
+                figuau_master.eat_figure(sh);
+                arShapDirt.Add(sh);
+            }
         }
     }
 }
