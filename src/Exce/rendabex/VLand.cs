@@ -142,6 +142,7 @@ namespace WELTERIX.Exce.rendabex
 
                     fleshCondi = new VFleshBloc();
                     fleshCondi.s0_block(_s.UsedRange);
+                    fleshCondi.s0va_block();
                     fleshCondi.bita[3] = true;
                     fleshCondi.eat_flesh(_s);
                     fleshCondi.cook_flesh(vfle);
