@@ -5,7 +5,7 @@ namespace WELTERIX.Tests
 {
     /// <summary>
     /// Each Excel grader scores its sample candidate (tests/data/Excel) through the program's own
-    /// path, on the Excel stand-in; each candidate holds one wrong result.
+    /// path, on the Excel stand-in; each candidate holds one wrong result (ITQ's two).
     /// </summary>
     public class ExcelTests
     {
@@ -13,13 +13,24 @@ namespace WELTERIX.Tests
         {
             Assert.Equal(max, root.nQuot_divi);
             Assert.Equal(total, root.nQuot1_divi);
-            TDivi d = Find(root, wrong);
+            Wrong(root, wrong);
+        }
+
+        static void Wrong(TDivi root, params string[] names)
+        {
+            TDivi d = Find(root, names);
             Assert.True(d.kb_wrong_divi);
             Assert.Equal(0, d.nQuot1_divi);
         }
 
         [Fact] public void ETest() => Check(Grade(xeSupervise.prometric, xeMutant.norm, "Excel/etest_key.xlsx", "Excel/etest_cand.xlsx"), 192, 212, "함수1");
-        [Fact] public void Itq() => Check(Grade(xeSupervise.itq, xeMutant.norm, "Excel/itq_key.xlsx", "Excel/itq_cand.xlsx"), 280, 400, "함수");
+        [Fact] public void Itq()
+        {
+            TDivi root = Grade(xeSupervise.itq, xeMutant.norm, "Excel/itq_key.xlsx", "Excel/itq_cand.xlsx");
+            Check(root, 374, 500, "함수");
+            // The candidate's chart title has no fill (its chart still counts).
+            Wrong(root, "[제 4 작업] 그래프", "채우기");
+        }
         [Fact] public void Diat() => Check(Grade(xeSupervise.diat, xeMutant.norm, "Excel/diat_key.xlsx", "Excel/diat_cand.xlsx"), 60, 80, "함수");
         [Fact] public void Korcham() => Check(Grade(xeSupervise.korcham, xeMutant.norm, "Excel/korcham_key.xlsx", "Excel/korcham_cand.xlsx"), 45, 55, "[C3:C3]");
         [Fact] public void Korcham2() => Check(Grade(xeSupervise.korcham2, xeMutant.norm, "Excel/korcham2_key.xlsx", "Excel/korcham2_cand.xlsx"), 50, 70, "[D3:D3]");

@@ -100,7 +100,7 @@ namespace WELTERIX.Exce.itq {
       if(this.sShadow_chartTi!=null)
       { di.prow("그림자").ko_divi=this.sShadow_chartTi;
       }
-      if(this.caFill_charTi.Count>0)
+      if(this.caFill_charTi!=null && this.caFill_charTi.Count>0)
       { di.prow("채우기").ko_divi=this.caFill_charTi;
       }
     }
