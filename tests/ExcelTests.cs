@@ -5,7 +5,7 @@ namespace WELTERIX.Tests
 {
     /// <summary>
     /// Each Excel grader scores its sample candidate (tests/data/Excel) through the program's own
-    /// path, on the Excel stand-in; each candidate holds one wrong result (ITQ's two).
+    /// path, on the Excel stand-in; each candidate holds one wrong result (ITQ's three).
     /// </summary>
     public class ExcelTests
     {
@@ -27,9 +27,10 @@ namespace WELTERIX.Tests
         [Fact] public void Itq()
         {
             TDivi root = Grade(xeSupervise.itq, xeMutant.norm, "Excel/itq_key.xlsx", "Excel/itq_cand.xlsx");
-            Check(root, 374, 500, "함수");
-            // The candidate's chart title has no fill (its chart still counts).
+            Check(root, 364, 500, "함수");
+            // The candidate's chart title has no fill (its chart still counts), and no cell has validation.
             Wrong(root, "[제 4 작업] 그래프", "채우기");
+            Wrong(root, "유효성 검사 - 영역");
         }
         [Fact] public void Diat() => Check(Grade(xeSupervise.diat, xeMutant.norm, "Excel/diat_key.xlsx", "Excel/diat_cand.xlsx"), 60, 80, "함수");
         [Fact] public void Korcham() => Check(Grade(xeSupervise.korcham, xeMutant.norm, "Excel/korcham_key.xlsx", "Excel/korcham_cand.xlsx"), 45, 55, "[C3:C3]");

@@ -261,7 +261,8 @@ namespace Microsoft.Office.Interop.Excel
                 }
             return any ? first : none;
         }
-        public Validation Validation { get => C.validation ?? (C.validation = new Validation()); set => C.validation = value; }
+        // Read-only, as in Excel: every cell gives a Validation, which fails where the cell has none.
+        public Validation Validation => C.validation ?? (C.validation = new Validation());
         public FormatConditions FormatConditions { get => C.formatConditions ?? (C.formatConditions = new FormatConditions()); set => C.formatConditions = value; }
         public object NumberFormat { get => IsCell ? C.numberFormat : Common(c => c.numberFormat); set { foreach (var c in Each()) c.numberFormat = value; } }
         public object HorizontalAlignment
@@ -350,7 +351,13 @@ namespace Microsoft.Office.Interop.Excel
     public class Validation
     {
         public int Operator { get; set; }
-        public string Formula1 { get; set; }
+        // A cell without validation (the document gives it no Formula1) fails here, as in Excel.
+        string formula1;
+        public string Formula1
+        {
+            get => formula1 ?? throw new System.Runtime.InteropServices.COMException("Application-defined or object-defined error", unchecked((int)0x800A03EC));
+            set => formula1 = value;
+        }
         public string Formula2 { get; set; }
         public string InputTitle { get; set; }
         public string InputMessage { get; set; }
