@@ -273,15 +273,29 @@ namespace WELTERIX.Acce
             defaultValue = tat.gsdyna(_fi.DefaultValue);
             required = _fi.Required;
             tYpe = _fi.Type;
+            if (validationRule.Length > 0)
+            {
+                Flax.zz.caValidationRule.yAdd_carray(ksName + validationRule);
+            }
+            if (defaultValue.Length > 0)
+            {
+                Flax.zz.caDefaultValue.yAdd_carray(ksName + defaultValue);
+            }
+            if (required)
+            {
+                Flax.zz.caRequired.yAdd_carray(ksName);
+            }
+            Flax.zz.typeFiel.Add(this);
             Microsoft.Office.Interop.Access.Dao.Property p;
             // Each property read has its own try because a DAO field may lack any of them; a
             // missing property leaves the member at its previous value, null for a new VField.
             try
             {
                 p = _fi.Properties["Format"];
-                // Format passes p.Value, whereas the three reads below pass the Property object p
-                // itself to gsdyna.
                 format = tat.gsdyna(p.Value);
+                JField _j = new JField(this);
+                _j.wack = format;
+                Flax.zz.fmatField.Add(_j);
             }
             catch
             {
@@ -290,7 +304,10 @@ namespace WELTERIX.Acce
             try
             {
                 p = _fi.Properties["InputMask"];
-                inputMask = tat.gsdyna(p);
+                inputMask = tat.gsdyna(p.Value);
+                JField _j = new JField(this);
+                _j.wack = inputMask;
+                Flax.zz.inputMask.Add(_j);
             }
             catch
             {
@@ -299,7 +316,8 @@ namespace WELTERIX.Acce
             try
             {
                 p = _fi.Properties["IMEMode"];
-                imeMode = tat.gsdyna(p);
+                imeMode = tat.gsdyna(p.Value);
+                Flax.zz.rIMEMode.yAdd_carray(ksName + imeMode);
             }
             catch
             {
@@ -308,7 +326,8 @@ namespace WELTERIX.Acce
             try
             {
                 p = _fi.Properties["Caption"];
-                caption = tat.gsdyna(p);
+                caption = tat.gsdyna(p.Value);
+                Flax.zz.caption.Add(ksName + caption);
             }
             catch
             {

@@ -64,6 +64,11 @@ namespace WELTERIX.Acce
                 _v.Eat_field(_f);
             }
 
+            foreach (object _m in _ta.Indexes)
+            {
+                new VField(this).eatIndex((_Index)_m);
+            }
+
             return true;
         }
     }

@@ -23,16 +23,19 @@ namespace Microsoft.Office.Interop.Access.Dao
         public string Name { get; set; }
         public int RecordCount { get; set; }
         public Fields Fields { get; set; } = new Fields();
+        public Indexes Indexes { get; set; } = new Indexes();
     }
 
     public class TableDef : _TableDef { }
+
+    public class Indexes : StubCollection<Index> { }
 
     public class Fields : StubCollection<Field> { }
 
     public class _Field
     {
         public string Name { get; set; }
-        public string ValidationRule { get; set; }
+        public string ValidationRule { get; set; } = "";
         public object DefaultValue { get; set; }
         public bool Required { get; set; }
         public short Type { get; set; }
@@ -47,6 +50,8 @@ namespace Microsoft.Office.Interop.Access.Dao
         public bool Unique { get; set; }
         public bool Primary { get; set; }
     }
+
+    public class Index : _Index { }
 
     public class QueryDefs : StubCollection<QueryDef> { }
 
