@@ -138,9 +138,20 @@ namespace WELTERIX.Acce
 			return true;
 		}
 
+        /// <summary>
+        /// Reads the candidate's own tables into its flax after Eat_Root, and scores them as tripe
+        /// scores the answer's: against the question's Flax, bFlax of the answer's copy.
+        /// </summary>
         public override bool uTripe(WELTERIX.VLand _land, WELTERIX.UOffice _uoff, string _s)
         {
-            return base.uTripe(_land, _uoff, _s);
+            if (!base.uTripe(_land, _uoff, _s))
+                return false;
+            VLand _land2 = (VLand)_land;
+            Flax.zz = _land2.flax;
+            Flax.zz.drink();
+            Flax.zz = ((VLand)_land2.kRooc_Root).bFlax;
+            _land2.flax.wharf();
+            return true;
         }
     }
 
@@ -235,12 +246,12 @@ namespace WELTERIX.Acce
         }
 
         /// <summary>
-        /// Reads through VLand.bob's database, not through the Flax it runs on; results go to
-        /// Flax.zz by way of VTable.
+        /// Reads through the database of the land being read (VLand.land), not through the Flax it
+        /// runs on; results go to Flax.zz by way of VTable.
         /// </summary>
         public void drink()
         {
-            foreach (TableDef tab in ((VLand)VLand.bob).kOffice.x_dbase.TableDefs)
+            foreach (TableDef tab in ((VLand)VLand.land).kOffice.x_dbase.TableDefs)
             {
                 VTable ta = new VTable();
                 ta.Eat_table(tab);
@@ -316,6 +327,10 @@ namespace WELTERIX.Acce
             if (typeFiel.Count>0) {
                 _di = _d.prow("데이터 형식");
                 foreach(VField _vD in typeFiel) {
+                    // Every field has a type; those of the imported table, taken out of rTable
+                    // above, are left to its own section.
+                    if (!rTable.Contains(_vD.table_field))
+                        continue;
                     TDivi rOd = _di.prow(_vD.ksName);
                     rOd.knQuota = -4;
                     rOd.ko_divi = _vD.tYpe;
