@@ -20,6 +20,7 @@ namespace WELTERIX.Tests
             Assert.True(wrong.kb_wrong_divi);
             Assert.Equal(29, wrong.nQuot1_divi);
             Assert.False(Find(root, "용지 설정 및 여백 설정").kb_wrong_divi);
+            Assert.False(Find(root, "각주 작성").kb_wrong_divi);   // the same footnote, in 돋움 9
             // The search answers need URLs and captures, which the sample has not: 20 points.
             Assert.Equal("151/172", root.ksTotal0);
         }
