@@ -5,7 +5,7 @@ namespace WELTERIX.Tests
 {
     /// <summary>
     /// Each Hangul grader reads a key and a candidate (HWPML under .hwp, tests/data/Hangul) through
-    /// the program's own path; every candidate holds one mistake.
+    /// the program's own path; every candidate holds one mistake (the e-Test one two).
     /// </summary>
     public class HangulTests
     {
@@ -21,8 +21,10 @@ namespace WELTERIX.Tests
             Assert.Equal(29, wrong.nQuot1_divi);
             Assert.False(Find(root, "용지 설정 및 여백 설정").kb_wrong_divi);
             Assert.False(Find(root, "각주 작성").kb_wrong_divi);   // the same footnote, in 돋움 9
-            // The search answers need URLs and captures, which the sample has not: 20 points.
-            Assert.Equal("151/172", root.ksTotal0);
+            Assert.True(Find(root, "셀 내부 지정", "글자색").kb_wrong_divi);   // the shaded header's text is red, not black
+            // The search answers need URLs and captures, which the sample has not: 20 points; the
+            // red header costs the 6 of 셀 내부 지정.
+            Assert.Equal("205/232", root.ksTotal0);
         }
 
         [Fact]

@@ -45,7 +45,7 @@ namespace WELTERIX.Hang
 							// is contained in a longer listed name also matches.
 							if( _di.sDest_divi.IndexOf( oCell.ToString() ) >= 0 ) {
 								if( oCell.sente_cell != null ) {
-					    			caColoText.yAdd_carray( oCell.sente_cell.qcharshap.gColoBack() );
+					    			caColoText.yAdd_carray( oCell.sente_cell.qcharshap.gColo() );
 					    			caAlignme.yAdd_carray( oCell.sente_cell.qparashap.gAlign() );
 			    				}
 								caColoBack.yAdd_carray( oCell.borderfill_cell.caColoFace );
@@ -56,7 +56,7 @@ namespace WELTERIX.Hang
 							// Each name ends with ", ", so a list of two cells reads "A, B, ".
 							_di.sDest_divi = _di.sDest_divi + oCell.ToString() + ", ";
 							if( oCell.sente_cell != null ) {
-				    			caColoText.yAdd_carray( oCell.sente_cell.qcharshap.gColoBack() );
+				    			caColoText.yAdd_carray( oCell.sente_cell.qcharshap.gColo() );
 				    			caAlignme.yAdd_carray( oCell.sente_cell.qparashap.gAlign() );
 		    				}
 							caColoBack.yAdd_carray( oCell.borderfill_cell.caColoFace );
