@@ -40,6 +40,7 @@ namespace WELTERIX.Tests
             var root = Grade(xeSupervise.itq, xeMutant.norm, "Word/itq_key.docx", "Word/itq_cand.docx");
             Assert.IsType<Wordd.itq.VLand>(tat.r_E.kLanu);
             Wrong(Find(root, "표1 작성", "표 전체 글자서식"));
+            Assert.Equal("Double", Find(root, "표1 작성", "테두리 선")?.kobYolk1);   // the Borders collection's own attribute
             Assert.False(Find(root, "각주 작성").kb_wrong_divi);   // the same footnote, in 돋움 9
             Assert.Equal(221 - 20 - 4, root.nQuot1_divi);
         }

@@ -45,6 +45,8 @@ namespace Microsoft.Office.Core
                 }
                 if (Item(value.GetType()) is Type item)
                 {
+                    foreach (XmlAttribute a in child.Attributes)
+                        Set(value, Need(value.GetType(), a.Name), Convert(a.Value, Type(Need(value.GetType(), a.Name))));
                     var add = value.GetType().GetMethods().First(x => x.Name == "Add" && x.GetParameters().Length == 1 && x.GetParameters()[0].ParameterType == item);
                     foreach (var e in child.ChildNodes.OfType<XmlElement>())
                     {
