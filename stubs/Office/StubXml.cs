@@ -29,8 +29,7 @@ namespace Microsoft.Office.Core
             var pp = Member(t, "Parent") as PropertyInfo;
             if (parent != null && pp != null && pp.CanWrite && pp.GetValue(obj) == null && pp.PropertyType.IsInstanceOfType(parent))
                 pp.SetValue(obj, parent);
-            foreach (XmlAttribute a in el.Attributes)
-                Set(obj, Need(t, a.Name), Convert(a.Value, Type(Need(t, a.Name))));
+            Attributes(obj, el);
             var text = el.ChildNodes.OfType<XmlNode>().Where(n => n is XmlText || n is XmlCDataSection).Select(n => n.Value).ToArray();
             if (text.Length > 0)
                 Set(obj, Need(t, "Text"), string.Concat(text));
@@ -45,8 +44,7 @@ namespace Microsoft.Office.Core
                 }
                 if (Item(value.GetType()) is Type item)
                 {
-                    foreach (XmlAttribute a in child.Attributes)
-                        Set(value, Need(value.GetType(), a.Name), Convert(a.Value, Type(Need(value.GetType(), a.Name))));
+                    Attributes(value, child);
                     var add = value.GetType().GetMethods().First(x => x.Name == "Add" && x.GetParameters().Length == 1 && x.GetParameters()[0].ParameterType == item);
                     foreach (var e in child.ChildNodes.OfType<XmlElement>())
                     {
@@ -58,6 +56,13 @@ namespace Microsoft.Office.Core
                 else
                     Fill(value, child, obj);
             }
+        }
+
+        // An element's attributes set the object's plain properties by name.
+        static void Attributes(object obj, XmlElement el)
+        {
+            foreach (XmlAttribute a in el.Attributes)
+                Set(obj, Need(obj.GetType(), a.Name), Convert(a.Value, Type(Need(obj.GetType(), a.Name))));
         }
 
         public static void Save(object root, string path)
