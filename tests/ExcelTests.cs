@@ -13,14 +13,7 @@ namespace WELTERIX.Tests
         {
             Assert.Equal(max, root.nQuot_divi);
             Assert.Equal(total, root.nQuot1_divi);
-            Wrong(root, wrong);
-        }
-
-        static void Wrong(TDivi root, params string[] names)
-        {
-            TDivi d = Find(root, names);
-            Assert.True(d.kb_wrong_divi);
-            Assert.Equal(0, d.nQuot1_divi);
+            AssertWrong(Find(root, wrong));
         }
 
         [Fact] public void ETest() => Check(Grade(xeSupervise.prometric, xeMutant.norm, "Excel/etest_key.xlsx", "Excel/etest_cand.xlsx"), 192, 212, "함수1");
@@ -29,8 +22,8 @@ namespace WELTERIX.Tests
             TDivi root = Grade(xeSupervise.itq, xeMutant.norm, "Excel/itq_key.xlsx", "Excel/itq_cand.xlsx");
             Check(root, 364, 500, "함수");
             // The candidate's chart title has no fill (its chart still counts), and no cell has validation.
-            Wrong(root, "[제 4 작업] 그래프", "채우기");
-            Wrong(root, "유효성 검사 - 영역");
+            AssertWrong(Find(root, "[제 4 작업] 그래프", "채우기"));
+            AssertWrong(Find(root, "유효성 검사 - 영역"));
         }
         [Fact] public void Diat() => Check(Grade(xeSupervise.diat, xeMutant.norm, "Excel/diat_key.xlsx", "Excel/diat_cand.xlsx"), 60, 80, "함수");
         [Fact] public void Korcham() => Check(Grade(xeSupervise.korcham, xeMutant.norm, "Excel/korcham_key.xlsx", "Excel/korcham_cand.xlsx"), 45, 55, "[C3:C3]");

@@ -12,12 +12,6 @@ namespace WELTERIX.Tests
         static TDivi Grade(xeSupervise _body, xeMutant _mutant, string _name) =>
             Behind.Grade(_body, _mutant, "PowerPoint/" + _name + "_key.pptx", "PowerPoint/" + _name + "_cand.pptx");
 
-        static void AssertWrong(TDivi _di)
-        {
-            Assert.True(_di.kb_wrong_divi);
-            Assert.Equal(0, _di.nQuot1_divi);
-        }
-
         [Fact]
         public void ETestLandMarksWrongLayout()
         {
