@@ -19,9 +19,9 @@ namespace WELTERIX.Acce
             {
                 x_appl = new Microsoft.Office.Interop.Access.Application();
 
-                // Low automation security lets student files open without macro or security
-                // prompts stopping the automation.
-                x_appl.AutomationSecurity = MsoAutomationSecurity.msoAutomationSecurityLow;
+                // Macros are disabled without prompts, so student files open without running their
+                // code or stopping the automation.
+                x_appl.AutomationSecurity = MsoAutomationSecurity.msoAutomationSecurityForceDisable;
             }
             catch
             {
