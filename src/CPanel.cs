@@ -13,7 +13,11 @@ public class CPanel:Panel{
 	/// empty.
 	/// </summary>
 	public void u0_panel(TDiviRoot _divi0){
-		if(divi0_panel!=null)Controls.Clear();
+		if(divi0_panel!=null){
+			for(int i=Controls.Count-1;i>=0;i--)Controls[i].Dispose();
+			Controls.Clear();
+			raPillar.Clear();
+		}
 		divi0_panel=_divi0;
 		if(divi0_panel==null)return;
 
