@@ -86,10 +86,11 @@ public static class CProgr{
 		return dic;
 	}
 
+	private static Mutex mutexInstance;
 	private static bool IsExistAnotherInstance(ref Dictionary<string, string>dicParams){
 		bool bCreatedNew;
-		// The named mutex reports whether this is the first process; the Mutex object is not kept.
-		new Mutex(true,Application.ProductName,out bCreatedNew);
+		// The named mutex reports whether this is the first process; the Mutex object is kept for the process lifetime.
+		mutexInstance=new Mutex(true,Application.ProductName,out bCreatedNew);
 		if(bCreatedNew)
 			return false;
 
