@@ -665,8 +665,9 @@ using Scri = Microsoft.Office.Interop.Excel;
 
 			foreach (UCandi candi in raCandi)
 			{
-				// If s0Stud fails, kLanu has been cleared to null, and the next line then throws.
-				s0Stud(candi.sPath_candi);
+				// If s0Stud fails, kLanu has been cleared to null, so the candidate is skipped.
+				if (!s0Stud(candi.sPath_candi))
+					continue;
 				candi.nScore_candi = kLanu.kRooc_Root.divi0_Land.nQuot1_divi;
 			}
 		}
@@ -731,7 +732,7 @@ using Scri = Microsoft.Office.Interop.Excel;
 		}
 		public void SaveFruit()
 		{
-			if (kStud == null)
+			if (kLanu == null)
 			{
 				MessageBox.Show("정답파일을 열고 채점부터 하세요.");
 				return;
