@@ -49,7 +49,7 @@ Microsoft.Office.Interop.Excel._Worksheet _ws)
 	WBlock block1=Qa.gBlockFrSeed(_sSeed,_ws);
 	if(block1==null)
 		return null;
-	Microsoft.Office.Interop.Excel.Range rng2=_ws[
+	Microsoft.Office.Interop.Excel.Range rng2=_ws.Range[
 	block1.posiLeto.s_Posi,
 	block1.posiRibo.s_Posi];
 	VBloSubto blosubtotal0=new VBloSubto();
