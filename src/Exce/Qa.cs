@@ -194,7 +194,7 @@ namespace WELTERIX.Exce
             foreach (Object value in matrix)
             {
                 // Each element is followed by ", ", including the last.
-                s = s + value.ToString() + ", ";
+                s = s + Convert.ToString(value) + ", ";
             }
             return s;
         }
@@ -410,8 +410,9 @@ namespace WELTERIX.Exce
             _di.ggmDaug(2, "가로선").ko_divi = car;  
         }
         /// <summary>
-        /// Gives one "style:weight" entry per requested edge, in argument order. If any edge's
-        /// LineStyle cannot be read, the whole result is null rather than a partial list.
+        /// Gives one "style:weight" entry per requested edge, in argument order; an edge with no
+        /// line gives its style alone. If any edge's LineStyle cannot be read, the whole result is
+        /// null rather than a partial list.
         /// </summary>
         static public CArray gcarBorder(Microsoft.Office.Interop.Excel.Borders _borders, params Microsoft.Office.Interop.Excel.XlBordersIndex[] _eParam)
         {
@@ -430,7 +431,7 @@ namespace WELTERIX.Exce
                     return null;
                 }
                 string s = tatf.gsEnum(lineStyle);
-                if (lineStyle != Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone ||
+                if (lineStyle != Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone &&
                     (object)lineStyle != System.DBNull.Value)
                 {
                     int weigh = (int)border.Weight;
@@ -718,8 +719,9 @@ namespace WELTERIX.Exce
             {
                 return null;
             }
-            // Same rule as gcarBorder, for one border: the style name plus the absolute weight.
-            if (lineStyle != Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone ||
+            // Same rule as gcarBorder, for one border: the style name, plus the absolute weight
+            // when there is a line.
+            if (lineStyle != Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone &&
                 (object)lineStyle != System.DBNull.Value)
             {
                 int weigh = (int)_bo.Weight;
