@@ -253,8 +253,10 @@ public void eatSubtot(string _sSeed,
 	q<=block1.posiRibo.m_nCol;q++)
 		{
 		// Column outline levels are read from row 1. A level that cannot be read is recorded as 0.
-		char chCol=(char)(65+q-1);
-		string s3=chCol.ToString()+"1";
+		string sCol="";
+		for(int n=q;n>0;n=(n-1)/26)
+			sCol=((char)(65+(n-1)%26)).ToString()+sCol;
+		string s3=sCol+"1";
 		Microsoft.Office.Interop.Excel.Range obj1=_ws[s3,
 	Missing.Value];
 		double n1=0;
