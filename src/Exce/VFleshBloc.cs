@@ -149,6 +149,9 @@ namespace WELTERIX.Exce {
 				for (ii = 0; ii < iR; ii++) {
 					for (jj = 0; jj < jC; jj++) {
 						VCell vv = aayyCell[ii, jj];
+						if (vv == null) {
+							continue;
+						}
 						aMerge(vv);
 					}
 				}
