@@ -140,7 +140,7 @@ namespace WELTERIX.Exce
             }
 
             //real down border.
-            int nRowE = knTop_bloc;
+            int nRowE = knBott_bloc;
             // There is no sheet-end guard here. The loop ends only when a probed row comes back
             // empty.
             for (; ; ) {
