@@ -32,9 +32,9 @@ namespace WELTERIX.Exce
 			// Only the part after the last '!' is kept, so the workbook or sheet prefix drops out
 			// and the macro name alone compares.
 			int nIdx   = sOn.LastIndexOf('!');			//인덱스=> 시트번호 삭제
-			// An action with no '!' is not counted as a macro.
-			if (nIdx < 0) return false;
-			sOn		   = sOn.Substring( nIdx+1 );		//매크로명
+			// An action with no '!' is the macro name itself.
+			if (nIdx >= 0)
+				sOn	   = sOn.Substring( nIdx+1 );		//매크로명
 			eat_zfigur(sha);
 			caType_macro.yAdd_carray( Qa.gsTypeShape(sha) );
 			caOnAction.yAdd_carray(  sOn );
