@@ -40,7 +40,7 @@ namespace WELTERIX.Exce.diat {
       }
       // yran spans the block from its top-left to its bottom-right position, and drink later reads
       // its borders, so drink must run after eatt_flesh.
-      yran = _ws[posiLeto.s_Posi, posiRibo.s_Posi];
+      yran = _ws.Range[posiLeto.s_Posi, posiRibo.s_Posi];
       try
       { nHeightRow=(int)((Convert.ToDouble(yran.Height)/knHeigh_block)+0.5);
       }
