@@ -107,6 +107,7 @@ namespace WELTERIX.Exce.diat
 
             // The scenario names sit in aasCell row 2, from column 2 to the last column. Columns 0
             // and 1 hold labels.
+            if (aasCell.GetLength(0) < 3) return false;
             for (int cn = 2; cn < nColumnRight; cn++)
             {
                 string ss = aasCell[2, cn];
