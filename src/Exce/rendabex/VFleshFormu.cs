@@ -24,7 +24,7 @@ namespace WELTERIX.Exce.rendabex
                     return false;
             }
             // The range runs from the block's top-left position to its bottom-right position.
-            Excel.Range oRange = _ws[this.posiLeto.s_Posi, this.posiRibo.s_Posi];
+            Excel.Range oRange = _ws.Range[this.posiLeto.s_Posi, this.posiRibo.s_Posi];
             this.eatFormula(oRange);
             this.cook_flesh(fleshFormu_previ);
 
