@@ -180,6 +180,7 @@ namespace WELTERIX.Exce.rendabex
                             {
                                 di_ta = di_p.prow("카메라");
                                 camera.rin_camera(di_ta);
+                                break;
                             }
                         }
                         if (vla_eva.camera != null)
