@@ -43,6 +43,7 @@ namespace WELTERIX.Exce
                             chart_land = null;
                         }
                     }
+                    if (chart_land != null) {break;}
                     if (chart_land == null) {
                         chart_land = NewChart();
                         bool f = false;
@@ -414,10 +415,10 @@ namespace WELTERIX.Exce
                                     // "=SUBTOTAL(9,C3:C7)" sArgs is "9,C3:C7)", giving nFunction
                                     // 8, which is "Sum".
                                     tsubtotal.nFunction = int.Parse(sArgs.Substring(0, nPos)) - 1;
-                                    // Skipping two characters passes the comma and one column
-                                    // letter. "C3:C7)" becomes "3:C7)", so the text before ':' (or
-                                    // before ')' for a single cell) parses as start row 3.
-                                    sArgs = sArgs.Substring(nPos + 2);
+                                    // Skipping the comma, the column letters and any '$' turns
+                                    // "C3:C7)" into "3:C7)", so the text before ':' (or before ')'
+                                    // for a single cell) parses as start row 3.
+                                    sArgs = sArgs.Substring(nPos + 1).TrimStart("$ABCDEFGHIJKLMNOPQRSTUVWXYZ".ToCharArray());
                                     nPos = sArgs.IndexOf(':');
                                     if (nPos < 0) {
                                         nPos = sArgs.IndexOf(')');
@@ -526,7 +527,10 @@ namespace WELTERIX.Exce
                 string sValue = "";
                 if (cell.m_ob_cell != null) {sValue = cell.m_ob_cell.ToString();}
                 if (ra1 != null) {
-                    int compare = sValue.CompareTo(ra1);
+                    int compare;
+                    double dValue, dPrev;
+                    if (double.TryParse(sValue, out dValue) && double.TryParse(ra1, out dPrev)) {compare = dValue.CompareTo(dPrev);}
+                    else {compare = sValue.CompareTo(ra1);}
                     // nSort holds two bits. Bit 2 survives only while values never decrease, and
                     // bit 1 only while they never increase. The result is 3 when all values are
                     // equal, 2 when ascending, 1 when descending, and 0 when unsorted. Example:
