@@ -202,7 +202,7 @@ namespace WELTERIX.Hang
                     }
                     return 1;
                 }
-                if (this.n1_sung == _m.n1_sung) return 1;
+                if (this.n1_sung != 0 && this.n1_sung == _m.n1_sung) return 1;
                 if (this.n1_sung == _m.n0_sung) return 1;
                 if (this.n0_sung == _m.n1_sung) return 1;                
                 return 2;
