@@ -283,7 +283,7 @@ namespace WELTERIX.Hang
 
 				di =VLand.bob.ggDivi(2,3,1,2,"글자색");
 				di.knQuota =2;
-				di.ko_divi =sente0_zparaTitle.qcharshap.gColoBack();
+				di.ko_divi =sente0_zparaTitle.qcharshap.gColo();
 			}
 		}
 
