@@ -26,7 +26,7 @@ namespace WELTERIX.Hang
 			nn =Qa.gnAttri(nod_POSITION,"HorzOffset");
 			// 0.00352777777 is 25.4/7200, so an offset of 7200 becomes about 25.
 			nn =tatf.gIntModi(nn,0.00352777777);
-			string s12 =nod_POSITION.Attributes["HorzAlign"].Value;
+			string s12 =Qa.gsAttri(nod_POSITION,"HorzAlign");
 			sHorz =s12 +", "+nn;
 			sHorz =sHorz+", "+Qa.gsAttri(nod_POSITION,"HorzRelTo");
 
