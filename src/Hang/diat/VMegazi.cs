@@ -182,7 +182,7 @@ TDivi dd1 = dd11.prow( "글꼴" );
 
 // chashaBase and pashaBase are set in eatParagCrit only on a plain first run, so they may be null
 // here.
-if( scri0_megazi != null ) {
+if( scri0_megazi != null && chashaBase != null && pashaBase != null ) {
 
 dd1.ko_divi = chashaBase.m_sFont_chash;
 
