@@ -514,7 +514,7 @@ namespace WELTERIX.Hang.itq
 			}
 			else
 			{
-				if (sType=="OLE" || sType=="TEXTART")
+				if (sType=="TEXTART")
 				{
 					sType= "글맵시";
 				}
