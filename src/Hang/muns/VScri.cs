@@ -89,7 +89,7 @@ namespace WELTERIX.Hang.muns
 								+"\n첨자:" + nLumpTa.ToString()
 								+"\n띄어쓰기:" + nSpaceTa.ToString();
 				int nTtaaLosMoon = nLostMo*20;
-				int nTtaaGam = nTtaa-nTtaaLosMoon;
+				int nTtaaGam = _mStud.nTtaa-nTtaaLosMoon;
 				sEye_scri += "\n\n감점 오타수:" + nLostMo.ToString() + "\n감타수:" + nTtaaLosMoon
 										+ "\n정타수:" + nTtaaGam;
         	}
@@ -115,8 +115,8 @@ namespace WELTERIX.Hang.muns
 				if( unitCurr.nySpace > 0 ) {
 					nTtaa ++;
 				}
-				// Only one UWord is ever made here, so every unit goes into the same word.
-				if( uwordLast == null ) {
+				// A unit with a space before it starts a new UWord.
+				if( uwordLast == null || unitCurr.nySpace > 0 ) {
 					uwordLast = new UWord();
 					raUword.Add( uwordLast );
 				}
