@@ -101,7 +101,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 					fill  =  Qa.gcaFill( _sh );
 				}
 
-				if( _sh.TextFrame.HasText == Mso.MsoTriState.msoTrue )
+				if( _sh.HasTextFrame == Mso.MsoTriState.msoTrue && _sh.TextFrame.HasText == Mso.MsoTriState.msoTrue )
 				{
 					text  =  Qa.gsText( _sh.TextFrame );
 					if( text != null )
