@@ -42,7 +42,10 @@ namespace WELTERIX.Powe
             {
                 masterTitle.eatLeader_MasterTitle(kOffice.x_presen.TitleMaster, this);
             }
-            catch { }
+            catch
+            {
+                masterTitle.sPositionmaster = "제목 마스터 제외";
+            }
 
            
             d = bob.ggDivi(1, 1, 1, "위치");
