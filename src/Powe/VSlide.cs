@@ -113,7 +113,7 @@ namespace WELTERIX.Powe
                   a.ko_divi=tatf.gsSizeTetragon(tatf.gnMeter(sha.Width),
                      tatf.gnMeter(sha.Height));
                }
-               else if(sha.TextFrame.HasText==MsoTriState.msoTrue)
+               else if(sha.HasTextFrame==MsoTriState.msoTrue&&sha.TextFrame.HasText==MsoTriState.msoTrue)
                {
                   string text=null;
                   // When a hyperlink exists, only shapes whose text contains its display text are
@@ -513,9 +513,9 @@ namespace WELTERIX.Powe
                }
                catch{continue;}
                string addr=hyp.Address;
-               // Hashtable.Add throws on a repeated key, so two links with the same display text
-               // raise an exception here.
-               hash.Add(text1,addr);
+               // Links with the same display text share one key, and the later address replaces
+               // the earlier one.
+               hash[text1]=addr;
                tdivi=WELTERIX.VLand.bob.Gdivi(2,nOrder,3,cou);tdivi.knQuota=6;
                if(addr!=null&&addr.Length>0)tdivi.ko_divi="Ok";
                if(cou==0)search.sUrl_search=addr;
