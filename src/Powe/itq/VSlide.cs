@@ -91,7 +91,7 @@ namespace WELTERIX.Powe.itq
 
 							// Shapes with text are checked first, so a picture or plain shape that
 							// holds text is scored as a text shape.
-							if(sh.TextFrame.HasText==Microsoft.Office.Core.MsoTriState.msoTrue)
+							if(sh.HasTextFrame==Microsoft.Office.Core.MsoTriState.msoTrue && sh.TextFrame.HasText==Microsoft.Office.Core.MsoTriState.msoTrue)
 							{
 								wDivi = exult0.prow("글자있는 도형");
 
@@ -224,7 +224,7 @@ namespace WELTERIX.Powe.itq
                     // Content placeholders are kept, since the bulleted text usually sits in one.
                     if (sh.Type != Microsoft.Office.Core.MsoShapeType.msoPlaceholder || sh.Name.StartsWith("Content"))
 					{
-					    if (sh.TextFrame.HasText==Microsoft.Office.Core.MsoTriState.msoTrue)
+					    if (sh.HasTextFrame==Microsoft.Office.Core.MsoTriState.msoTrue && sh.TextFrame.HasText==Microsoft.Office.Core.MsoTriState.msoTrue)
 					    {
 						    vTextBul = new WELTERIX.Powe.itq.VTextBullet();
 						    if(!vTextBul.eat_textBul(sh))
@@ -311,7 +311,7 @@ namespace WELTERIX.Powe.itq
 
 						} 
 
-						if(sh.TextFrame.HasText==Microsoft.Office.Core.MsoTriState.msoTrue)
+						if(sh.HasTextFrame==Microsoft.Office.Core.MsoTriState.msoTrue && sh.TextFrame.HasText==Microsoft.Office.Core.MsoTriState.msoTrue)
 						{
 							TextRange textRange = sh.TextFrame.TextRange;
 							
