@@ -101,17 +101,19 @@ public class TAnswer
 		{
 		set
 			{
-			// The collection built from kOrange is replaced at once by value below, so only value
-			// is kept.
+			// The collection built from kOrange receives value below, so earlier answers are kept.
 			if (this.obYolk_answe == null)	// 할당되지 않았다?
 				{
 				if (this.kOrange != null)
 					{
 					// 집계됨형이라면 Ja 클래스 원본에서도 집계형으로 할당
 					this.obYolk_answe = new CArray(this.kOrange);
+					this.kOrangeYolk.yAdd_carray(value);
 					}
-
-				this.obYolk_answe = value;
+				else
+					{
+					this.obYolk_answe = value;
+					}
 				}
 			else if (this.kOrangeYolk != null)
 				{
