@@ -44,7 +44,7 @@ namespace WELTERIX {
     public bool Equals(TCard _card) {
       if(_card==null)
         return false;
-      return ob_Card.Equals(_card.ob_Card);
+      return object.Equals(ob_Card, _card.ob_Card);
     }
   }//public class TCard
 
