@@ -76,7 +76,7 @@ namespace WELTERIX
             if (_s == null) _s = "";
             _s = _s.Replace('\v', '\n');
             // For text with a URL, drops everything from the first '?' at or after index 10.
-            if (_s.IndexOf("http://") >= 0)
+            if (_s.IndexOf("http://") >= 0 && _s.Length >= 10)
             {
                 int nQ = _s.IndexOf('?', 10);
                 if (nQ >= 0)
