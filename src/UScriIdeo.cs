@@ -95,6 +95,11 @@ namespace WELTERIX
                         unBefore.kb_beforIdeogra = false;
                         unBefore = null;
                     }
+                    if (un.kb_beforIdeogra && un.mSpouse != null)
+                    {
+                        unBefore = (UUnit)un.mSpouse;
+                        unBefore.kb_beforIdeogra = true;
+                    }
                 }
             }
             UUnit unOpen = null;
@@ -104,7 +109,7 @@ namespace WELTERIX
                 {
                     if (un.kb_beforIdeogra) unOpen = un;
                 }
-                else if (un.kb_afterIdeogra) unOpen = null;
+                else if (un.kb_afterIdeogra) unOpen = un.kb_beforIdeogra ? un : null;
                 else un.kb_ideograph = true;
             }
         }
