@@ -480,8 +480,10 @@ namespace WELTERIX {
                         if (yro.Name != "w:r") {
                             continue;
                         }
-                        ok = new ZWordArt();
-                        ok.paul_jeun = new VPaul();
+                        if (ok == null) {
+                            ok = new ZWordArt();
+                            ok.paul_jeun = new VPaul();
+                        }
                         ok.feed(yro.ChildNodes[0]);
                     }
                 }
