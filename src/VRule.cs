@@ -65,7 +65,8 @@ public		class		VRule
 		Object	ob1 = koId , ob2 = _rule.koId ;
 		if( ob1 == null)
 		{	if(ob2 != null)	return false;	return true;}
-		return cardKey.ob_Card.Equals(_rule.cardKey.ob_Card);
+		if( ob2 == null)	return false;
+		return ob1.Equals(ob2);
 	}
 	public	virtual void	Navi_rule		()
 	{
@@ -100,7 +101,7 @@ public		class		VRule
 		Digest(_bAbso);
 		foreach( VRule ru in raRule_rule)if(ru != null) 		ru.DigestWi(_bAbso);
 		if( _bAbso == true)
-		foreach( object qu in raqRule)	((QRule)qu).ruleMold_qrule.DigestWi(_bAbso);
+		foreach( object qu in raqRule)	if( ((QRule)qu).ruleMold_qrule != null)	((QRule)qu).ruleMold_qrule.DigestWi(_bAbso);
 	}
 	public	virtual		void     Digest		(bool _bAbso)
 	{}
