@@ -156,7 +156,7 @@ public class VLandLeader : VLand
 	 {
 	    if( ki.Type == Microsoft.Office.Interop.Word.WdInlineShapeType.wdInlineShapePicture)
 	    {
-		if( ki.AlternativeText != null)
+		if( !string.IsNullOrEmpty( ki.AlternativeText))
 		{
 		    try
 		    {
