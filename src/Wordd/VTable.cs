@@ -113,8 +113,6 @@ for (int jRow= 0; jRow< nLenRow_table; ++jRow) {
         if (sDia != null )
             caDiagonal.yAdd_carray(sDia);
 
-        // Adds the cell to the row a second time; Eat_table already added it once.
-        row.qCell.Add(celx);
         } // for (int jDef= 0; jDef< nLenCol_table; ++jDef)
     } // for (int jRow= 0; jRow< nLenRow_table; ++jRow)
 }
