@@ -217,8 +217,8 @@ namespace WELTERIX.Wordd {
 			pp.yAdd_carray( Qa.goFontSize( rangeConte ) );
 			pp.yAdd_carray( Qa.goFontSize( Range1 ) );
 			mj.ko_divi = pp;
-			mii.prow( "글머리 기호" );
-			// The list-type array is filled but never assigned to an item.
+			TDivi ml = mii.prow( "글머리 기호" );
+			// The list-type array is filled and assigned to the bullet item.
 			pp = new CArray();
 			if( rangeConte != null ) {
 				pp.yAdd_carray( rangeConte.ListFormat.ListType );
@@ -226,6 +226,7 @@ namespace WELTERIX.Wordd {
 			if( Range1 != null ) {
 				pp.yAdd_carray( Range1.ListFormat.ListType );
 			}
+			ml.ko_divi = pp;
 			TDivi mk = mii.prow( "문단아래 간격" );
 			pp = new CArray();
 			if( rangeConte != null ) {
