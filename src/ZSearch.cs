@@ -19,8 +19,10 @@ namespace WELTERIX
 		/// eat0_search accepts.
 		/// </summary>
 		public	void		eatTud_search	(ZSearch _mCri)
-		{	qscri_search.cook_qscri( _mCri.qscri_search);
-			foreach( UScri uscri in qscri_search)
+		{	QScri qscri0 = new QScri();
+			qscri0.cook_qscri( _mCri.qscri_search);
+			qscri_search = new QScri();
+			foreach( UScri uscri in qscri0)
 					eat0_search(uscri);
 		}
 		public	bool 		eat0_search	(UScri		_scri)
@@ -67,7 +69,7 @@ namespace WELTERIX
 			if(n0 >= 0)
 			{	if( sTitile_search == null) sTitile_search = _s.Substring(0, n0+1);
 				int n1 = _s.LastIndexOf(_c1);
-				if( n1 >= 0)
+				if( n1 > n0)
 				{	sTitile_search += _c1;
 					sAnswer_search = _s.Substring(n0+1, n1-n0-1);
 					s1 = _s.Substring(n1+1);
