@@ -123,6 +123,7 @@ namespace WELTERIX
         public CArray(CArray _m)
         {
             egg_carr = new BitArray(_m.egg_carr); // 값 복사
+            kb_readyCompare = false;
         }
         public CArray(bool _bLump)
         {
@@ -143,6 +144,7 @@ namespace WELTERIX
             {
                 hash_carr.Clear();
             }
+            kb_readyCompare = false;
             base.Clear();
         }
 
@@ -195,7 +197,7 @@ namespace WELTERIX
         }
 
         /// <summary>
-        /// Runs once per instance, because the flag is set before any work. If Sort throws, for
+        /// Runs once per instance until Clear, because the flag is set before any work. If Sort throws, for
         /// example on items that cannot be compared with each other, the error is swallowed and the
         /// current order is kept.
         /// </summary>
@@ -276,7 +278,23 @@ namespace WELTERIX
                 foreach (object itemHash in hash_carr.Keys)
                 {
                     int conTheir = (int)hash_carr[itemHash];
-                    Object itemSort = carr.hash_carr[itemHash];
+                    Object itemSort;
+                    if (carr.hash_carr != null)
+                    {
+                        itemSort = carr.hash_carr[itemHash];
+                    }
+                    else
+                    {
+                        int nIn = -1;
+                        foreach (object itemIn in carr)
+                        {
+                            if (itemHash.Equals(itemIn))
+                            {
+                                nIn++;
+                            }
+                        }
+                        itemSort = nIn < 0 ? null : (object)nIn;
+                    }
                     if (itemSort == null)
                     {
                         return false;
