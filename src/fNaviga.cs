@@ -48,11 +48,15 @@ namespace WELTERIX
 			// Repaints the whole window so the wrong parts are redrawn at the new size.
 			Invalidate();
 		}
-		protected override void OnClosing(CancelEventArgs e)
+		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
-			// Closing only hides the window so the shared instance can be shown again.
-			e.Cancel = true;
-			Hide();
+			base.OnFormClosing(e);
+			// Closing by the user only hides the window so the shared instance can be shown again.
+			if (e.CloseReason == CloseReason.UserClosing)
+			{
+				e.Cancel = true;
+				Hide();
+			}
 		}
 
 		protected override void Dispose(bool disposing)
