@@ -180,8 +180,10 @@ namespace WELTERIX {
 
       WebRequest wr = WebRequest.Create(uri);
 
+      WebResponse wresp = null;
       try{
-        Stream stm = wr.GetResponse().GetResponseStream();
+        wresp = wr.GetResponse();
+        Stream stm = wresp.GetResponseStream();
         MemoryStream stmPage = new MemoryStream();
         stm.CopyTo(stmPage);
         byte[] abPage = stmPage.ToArray();
@@ -194,6 +196,9 @@ namespace WELTERIX {
         if( sA.IndexOf(_sAnsw,0,StringComparison.CurrentCultureIgnoreCase)>=0 )
           return true;
       } catch {
+      } finally {
+        if( wresp != null )
+          wresp.Close();
       }
       return false;
     }
