@@ -87,6 +87,11 @@ namespace WELTERIX.Tests
             Assert.Equal(root.ram_divi.Cast<TDivi>().Select(d => d.gs_divi),
                 f.panel1.Controls.OfType<Button>().Select(b => b.Text));
             Assert.Equal("0/207", f.labelTotal.Text);
+            // Grading a candidate replaces the pillars; the old ones are let go, not kept hidden.
+            var before = f.panel1.Controls.Cast<Control>().ToList();
+            Click(f.ButtOpenStud, Pick(Behind.Data("Word/etest_cand.docx")));
+            Assert.All(before, c => Assert.True(c.IsDisposed));
+            Assert.Equal(before.Count, f.panel1.Controls.Count);
         }
 
         [Fact]
