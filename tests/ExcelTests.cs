@@ -27,7 +27,14 @@ namespace WELTERIX.Tests
         }
         [Fact] public void Diat() => Check(Grade(xeSupervise.diat, xeMutant.norm, "Excel/diat_key.xlsx", "Excel/diat_cand.xlsx"), 60, 80, "함수");
         [Fact] public void Korcham() => Check(Grade(xeSupervise.korcham, xeMutant.norm, "Excel/korcham_key.xlsx", "Excel/korcham_cand.xlsx"), 45, 55, "[C3:C3]");
-        [Fact] public void Korcham2() => Check(Grade(xeSupervise.korcham2, xeMutant.norm, "Excel/korcham2_key.xlsx", "Excel/korcham2_cand.xlsx"), 50, 70, "[D3:D3]");
+        [Fact] public void Korcham2()
+        {
+            TDivi root = Grade(xeSupervise.korcham2, xeMutant.norm, "Excel/korcham2_key.xlsx", "Excel/korcham2_cand.xlsx");
+            Check(root, 50, 70, "[D3:D3]");
+            // The camera picture is graded even though a text box follows it on the sheet.
+            Assert.False(Find(root, "카메라").kb_wrong_divi);
+            Assert.Null(Find(root, "테이블 값"));
+        }
         [Fact] public void Leaders() => Check(Grade(xeSupervise.prometric, xeMutant.leaders, "Excel/leader_key.xlsx", "Excel/leader_cand.xlsx"), 308, 400, "과제1-5, 함수");
     }
 }
