@@ -30,7 +30,7 @@ namespace WELTERIX.Powe
             carrFill.yAdd_carray(ca);
 
             // 내용 입력, 내용이 있을 때에만
-            if (_sh.TextFrame.HasText == Core.MsoTriState.msoTrue)
+            if (_sh.HasTextFrame == Core.MsoTriState.msoTrue && _sh.TextFrame.HasText == Core.MsoTriState.msoTrue)
             {
                 string sText = Qa.gsText(_sh.TextFrame);
                 // Only non-null text is added, so caText_figure can hold fewer entries than
