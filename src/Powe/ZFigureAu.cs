@@ -40,7 +40,7 @@ namespace WELTERIX.Powe
             base.eat_figure(_sh);
 
             // 내용이 있다
-            if (_sh.TextFrame.HasText == Core.MsoTriState.msoTrue)
+            if (_sh.HasTextFrame == Core.MsoTriState.msoTrue && _sh.TextFrame.HasText == Core.MsoTriState.msoTrue)
             {
                 if(ufont_figu != null)
                 {
