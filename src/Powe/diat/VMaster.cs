@@ -64,7 +64,7 @@ namespace WELTERIX.Powe.diat
                 {
                     foreach(Microsoft.Office.Interop.PowerPoint.Shape sh in arShapDirt)
                     {
-                        if(sh.TextFrame.HasText == Microsoft.Office.Core.MsoTriState.msoTrue)
+                        if(sh.HasTextFrame == Microsoft.Office.Core.MsoTriState.msoTrue && sh.TextFrame.HasText == Microsoft.Office.Core.MsoTriState.msoTrue)
                         {
                             // The same alignment child is reused for each text shape, so all
                             // alignments collect in its list.
