@@ -29,6 +29,8 @@ namespace WELTERIX.Powe
             }
             else
             {
+                // A picture, a movie or an OLE object has no text frame.
+                if (_sh.HasTextFrame != Core.MsoTriState.msoTrue) { return false; }
                 ytextFrame = _sh.TextFrame;
             }
 
