@@ -565,7 +565,7 @@ namespace WELTERIX.Powe
                   if(kb1)
                   {
                      string text1=null;string text2=null;
-                     if(sha.TextFrame.HasText==MsoTriState.msoTrue)
+                     if(sha.HasTextFrame==MsoTriState.msoTrue&&sha.TextFrame.HasText==MsoTriState.msoTrue)
                      {
                         string text3=sha.TextFrame.TextRange.Text;
                         // Text shorter than 4 characters is ignored. Longer text is split on both
@@ -665,7 +665,7 @@ namespace WELTERIX.Powe
                   if(pph==PpPlaceholderType.ppPlaceholderBody) nn = 1;
                   else if(pph==PpPlaceholderType.ppPlaceholderObject)
                   {
-                     if(sha.TextFrame.HasText==MsoTriState.msoTrue)nn=1;
+                     if(sha.HasTextFrame==MsoTriState.msoTrue&&sha.TextFrame.HasText==MsoTriState.msoTrue)nn=1;
                      else nn=2;
                   }
                   else if(pph==PpPlaceholderType.ppPlaceholderBitmap) 
