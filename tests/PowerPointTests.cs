@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 using static WELTERIX.Tests.Behind;
 
@@ -32,6 +33,17 @@ namespace WELTERIX.Tests
             Assert.Equal(100, root.nQuot_divi);
             Assert.Equal(92, root.nQuot1_divi);
             AssertWrong(Find(Find(root, "글자있는 도형"), "크기"));
+            // A picture on the slide layout has no text frame and is read as a picture.
+            Assert.Equal("그림", ((Powe.itq.VLand)tat.r_E.kLanu).master_land.Cast<Powe.Lurid>().Single().type);
+        }
+
+        [Fact]
+        public void ItqLandScoresPictureAndLaterShapes()
+        {
+            // A picture has no text frame; it and the text shape after it are both scored.
+            TDivi root = Grade(xeSupervise.itq, xeMutant.norm, "itq_picture");
+            Assert.False(Find(root, "그림", "크기").kb_wrong_divi);
+            Assert.False(Find(root, "글자있는 도형", "크기").kb_wrong_divi);
         }
 
         [Fact]
@@ -44,6 +56,8 @@ namespace WELTERIX.Tests
             AssertWrong(Find(Find(root, "그림"), "크기"));
             // The slide master's own shape (placeholders aside) fills the master's items.
             Assert.Equal("정보기술자격, ", Find(root, "슬라이드 마스터", "텍스트").answe.ob_answe);
+            // A picture on the master has no text frame and adds no text.
+            Assert.False(Find(root, "슬라이드 마스터", "도형 타입").kb_wrong_divi);
         }
 
         [Fact]
