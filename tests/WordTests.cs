@@ -19,7 +19,7 @@ namespace WELTERIX.Tests
         {
             var root = Grade(xeSupervise.prometric, xeMutant.norm, "Word/etest_key.docx", "Word/etest_cand.docx");
             Assert.IsType<Wordd.VLand>(tat.r_E.kLanu);
-            Assert.Equal("문서작성", Find(root, "표제목 작성", "제목 입력").kobYolk1);  // WordArt read from the flat XML
+            Assert.Equal("문서작성", Find(root, "표제목 작성", "제목 입력").kobYolk1);  // WordArt read from the flat XML; the candidate's is on two lines
             Wrong(Find(root, "본문 내용 입력", "글자서식"));
             Assert.Equal(207 - 20 - 4, root.nQuot1_divi);
         }
