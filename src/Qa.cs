@@ -122,7 +122,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 					{
 						// An object placeholder counts as text only when it holds text; when empty
 						// it is grouped with pictures.
-						if( sh.TextFrame.HasText == Mso.MsoTriState.msoTrue )
+						if( sh.HasTextFrame == Mso.MsoTriState.msoTrue && sh.TextFrame.HasText == Mso.MsoTriState.msoTrue )
 						{
 							nType  =  1;
 						}
