@@ -27,6 +27,18 @@ namespace WELTERIX.Tests
         [Fact] public void MissingLetterCountsOne() { Assert.Equal(1, Wrong("가나다라", "가나라")); }
         [Fact] public void ExtraLetterCountsOne() { Assert.Equal(1, Wrong("가나다라", "가나다바라")); }
         [Fact] public void SpacingDifferenceCountsOne() { Assert.Equal(1, Wrong("가나 다라", "가나다라")); }
+        [Fact] public void ShortUrlTextIsCompared() { Assert.Equal(1, Wrong("http://a", "http://b")); }
+
+        [Fact]
+        public void HangulLeftForEachOfTwoIdeographRunsIsNoMistake()
+        {
+            UScriIdeo answer = new UScriIdeo(), typed = new UScriIdeo();
+            answer.u0_scri("가漢나字다");
+            answer.u0eat_scri(true);
+            typed.u0_scri("가한나자다");
+            typed.u0eat_scri(false);
+            Assert.Equal(0, answer.gnWrong_scri(typed));
+        }
 
         [Fact]
         public void QuotaDeductsPerMistakeUnlessSpacingSkipped()
