@@ -39,6 +39,15 @@ namespace WELTERIX.Tests
         }
 
         [Fact]
+        public void ItqMarksMissingChart()
+        {
+            // The key has a chart (an OLE object); the candidate, the plain ITQ key, has none.
+            TDivi root = Grade(xeSupervise.itq, xeMutant.norm, "itq_chart_key.hwp", "itq_key.hwp");
+            AssertWrong(Find(root, "차트"));
+            Assert.False(Find(root, "글맵시", "크기").kb_wrong_divi);   // the chart is no word art
+        }
+
+        [Fact]
         public void DiatMarksWrongPageBorder()
         {
             TDivi root = Grade(xeSupervise.diat, xeMutant.norm, "diat_key.hwp", "diat_cand.hwp");
