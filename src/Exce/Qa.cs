@@ -179,7 +179,7 @@ namespace WELTERIX.Exce
             if (_bloc.posiLeto == null) return null;
             if (_bloc.posiRibo == null) return null;
             // Both corners must be set, otherwise null is returned before the sheet is read.
-            var range = _ws[_bloc.posiLeto.s_Posi, _bloc.posiRibo.s_Posi];
+            var range = _ws.Range[_bloc.posiLeto.s_Posi, _bloc.posiRibo.s_Posi];
             return Qa.gsMatrix(range.Value2, _bNumeric);
         }
         public static string gsMatrix1(Object _ob)
@@ -335,7 +335,7 @@ namespace WELTERIX.Exce
                 if (_s.Length == 1)
                 {
                     _s = _s + "1";
-                    range = _ws[_s, Missing.Value];
+                    range = _ws.Range[_s, Missing.Value];
                     return Qa.gsLengthUnit(range.Width);
                 }
                 char j;
@@ -343,7 +343,7 @@ namespace WELTERIX.Exce
                 for (j = _s[0]; j <= _s[1]; j++)
                 {
                     string ss = j.ToString() + "1";
-                    range = _ws[ss, Missing.Value];
+                    range = _ws.Range[ss, Missing.Value];
                     s += Qa.gsLengthUnit(range.Width) + ", ";
                 }
                 return s;
@@ -358,7 +358,7 @@ namespace WELTERIX.Exce
             // The row number is prefixed with column A, since height is a row property. The height
             // is rounded half up, e.g. 15.75 gives 16, and 0 means it could not be read.
             _s = "A" + _s;
-            Microsoft.Office.Interop.Excel.Range range = _ws[_s, Missing.Value];
+            Microsoft.Office.Interop.Excel.Range range = _ws.Range[_s, Missing.Value];
             try
             {
                 double width = range.Height;
@@ -504,7 +504,7 @@ namespace WELTERIX.Exce
         static private bool gbNullSeed(int _nRow, int _nCol, Microsoft.Office.Interop.Excel._Worksheet _ws)
         {
             WPosi posi = new WPosi(_nRow, _nCol);
-            Microsoft.Office.Interop.Excel.Range ra = _ws[posi.s_Posi, Missing.Value];
+            Microsoft.Office.Interop.Excel.Range ra = _ws.Range[posi.s_Posi, Missing.Value];
             return ra.Value2 == null;
         }
         /// <summary>
@@ -536,7 +536,7 @@ namespace WELTERIX.Exce
         /// </summary>
         static public string gsSeedReal(string _sSeed, Microsoft.Office.Interop.Excel._Worksheet _ws)
         {
-            Microsoft.Office.Interop.Excel.Range ra = _ws[_sSeed, Missing.Value];
+            Microsoft.Office.Interop.Excel.Range ra = _ws.Range[_sSeed, Missing.Value];
             if (ra.Value2 != null)
             {
                 return _sSeed;
@@ -546,14 +546,14 @@ namespace WELTERIX.Exce
             if (posisSeed.m_nRow > 1)
             {
                 posi.s0_Posi(posisSeed.m_nRow - 1, posisSeed.m_nCol);
-                ra = _ws[posi.s_Posi, Missing.Value];
+                ra = _ws.Range[posi.s_Posi, Missing.Value];
                 if (ra.Value2 != null)
                 {
                     return _sSeed;
                 }
             }
             posi.s0_Posi(posisSeed.m_nRow + 1, posisSeed.m_nCol);
-            ra = _ws[posi.s_Posi, Missing.Value];
+            ra = _ws.Range[posi.s_Posi, Missing.Value];
             if (ra.Value2 != null)
             {
                 return _sSeed;
@@ -561,14 +561,14 @@ namespace WELTERIX.Exce
             if (posisSeed.m_nCol > 1)
             {
                 posi.s0_Posi(posisSeed.m_nRow, posisSeed.m_nCol - 1);
-                ra = _ws[posi.s_Posi, Missing.Value];
+                ra = _ws.Range[posi.s_Posi, Missing.Value];
                 if (ra.Value2 != null)
                 {
                     return _sSeed;
                 }
             }
             posi.s0_Posi(posisSeed.m_nRow, posisSeed.m_nCol + 1);
-            ra = _ws[posi.s_Posi, Missing.Value];
+            ra = _ws.Range[posi.s_Posi, Missing.Value];
             if (ra.Value2 != null)
             {
                 return _sSeed;

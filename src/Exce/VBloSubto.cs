@@ -235,7 +235,7 @@ public void eatSubtot(string _sSeed,
 	block1=Qa.gBlockFrSeed(_sSeed,_ws);
 	if(block1==null)
 		return;
-	rng2=_ws[block1.posiLeto.s_Posi,
+	rng2=_ws.Range[block1.posiLeto.s_Posi,
 	block1.posiRibo.s_Posi];
 
 		}
@@ -257,7 +257,7 @@ public void eatSubtot(string _sSeed,
 		for(int n=q;n>0;n=(n-1)/26)
 			sCol=((char)(65+(n-1)%26)).ToString()+sCol;
 		string s3=sCol+"1";
-		Microsoft.Office.Interop.Excel.Range obj1=_ws[s3,
+		Microsoft.Office.Interop.Excel.Range obj1=_ws.Range[s3,
 	Missing.Value];
 		double n1=0;
 		try
@@ -278,7 +278,7 @@ public void eatSubtot(string _sSeed,
 	q++)
 		{
 		string s3="A"+q.ToString();
-		Microsoft.Office.Interop.Excel.Range obj1=_ws[s3,
+		Microsoft.Office.Interop.Excel.Range obj1=_ws.Range[s3,
 	Missing.Value];
 		double n1=0;
 		try

@@ -427,7 +427,7 @@ namespace WELTERIX.Exce {
 		/// <param name="_ws"></param>
 		public void eat_flesh(Excel._Worksheet _ws) {
 			if (xRange_bloc == null) {
-				xRange_bloc = _ws[posiLeto.s_Posi, posiRibo.s_Posi];
+				xRange_bloc = _ws.Range[posiLeto.s_Posi, posiRibo.s_Posi];
 			}
 			eatBasic(xRange_bloc);
 			int ii;
@@ -440,7 +440,7 @@ namespace WELTERIX.Exce {
 					if (vv == null) {					continue;				}
 					// A one-cell range is kept on the cell for later property reads, such as the
 					// merge lookup.
-					Excel.Range xRan = _ws[vv.r_Posi.s_Posi, System.Reflection.Missing.Value];
+					Excel.Range xRan = _ws.Range[vv.r_Posi.s_Posi, System.Reflection.Missing.Value];
 					vv.xRan = xRan;
 					if (bita[5]) {
 						Excel.XlHAlign ha = (Excel.XlHAlign)xRan.HorizontalAlignment;

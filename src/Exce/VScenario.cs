@@ -74,7 +74,7 @@ namespace WELTERIX.Exce
 				{
 					le.m_nCol	= lnCol;
 					le.s0_Posi( );
-					Microsoft.Office.Interop.Excel.Range lsC = _ws[le.s_Posi ];
+					Microsoft.Office.Interop.Excel.Range lsC = _ws.Range[le.s_Posi ];
 					string lsValu =  Qaa.gString( lsC.Value2 );
 
 					if ( lsValu != null && lsValu.StartsWith( "시나리오" ) )
@@ -98,7 +98,7 @@ namespace WELTERIX.Exce
 			{
 				le.m_nRow = lnRow;
 				le.s0_Posi( );
-				Microsoft.Office.Interop.Excel.Range lsC = _ws[le.s_Posi ];
+				Microsoft.Office.Interop.Excel.Range lsC = _ws.Range[le.s_Posi ];
 				string lsValu =  Qaa.gString( lsC.Value2 );
 
 				if ( lsValu != null && lsValu.StartsWith( "변경" ) )
@@ -117,7 +117,7 @@ namespace WELTERIX.Exce
 			{
 				le.m_nRow = lnRow;
 				le.s0_Posi( );
-				Microsoft.Office.Interop.Excel.Range lsC = _ws[le.s_Posi ];
+				Microsoft.Office.Interop.Excel.Range lsC = _ws.Range[le.s_Posi ];
 				string lsValu =  Qaa.gString( lsC.Value2 );
 
 				if ( lsValu != null && lsValu.StartsWith( "결과" ) )
@@ -141,7 +141,7 @@ namespace WELTERIX.Exce
 				le.m_nRow	= lnRow;
 		
 				le.s0_Posi( );
-				Microsoft.Office.Interop.Excel.Range lsC = _ws[le.s_Posi ];
+				Microsoft.Office.Interop.Excel.Range lsC = _ws.Range[le.s_Posi ];
 				string lsValu =  Qaa.gString( lsC.Value2 );
 
 				if ( lsValu != null )
@@ -153,7 +153,7 @@ namespace WELTERIX.Exce
 			for( ;; )
 			{
 				le.s0_Posi( );
-				Microsoft.Office.Interop.Excel.Range lsC = _ws[le.s_Posi ];
+				Microsoft.Office.Interop.Excel.Range lsC = _ws.Range[le.s_Posi ];
 				string lsValu =  Qaa.gString( lsC.Value2 );
 				if ( lsValu == null )
 					break;
@@ -170,7 +170,7 @@ namespace WELTERIX.Exce
 			for( ;; )
 			{
 				le.s0_Posi( );
-				Microsoft.Office.Interop.Excel.Range lsC = _ws[le.s_Posi ];
+				Microsoft.Office.Interop.Excel.Range lsC = _ws.Range[le.s_Posi ];
 				string lsValu =  Qaa.gString( lsC.Value2 );
 
 				if ( lsValu == null )
@@ -195,7 +195,7 @@ namespace WELTERIX.Exce
 				for( lnRow = 0; lnRow < lnTitl_8; lnRow++ )
 				{
 					le.s0_Posi( );
-					Microsoft.Office.Interop.Excel.Range lsC = _ws[le.s_Posi ];
+					Microsoft.Office.Interop.Excel.Range lsC = _ws.Range[le.s_Posi ];
 					string lsValu =  Qaa.gString( lsC.Value2 );
 				
 					laVal.Add( lsValu );

@@ -124,15 +124,15 @@ namespace WELTERIX.Exce
 			divi1= divi0.prow( "F3, G3, H3, H2" );
 			divi1.knQuota= 3;
 			divi1.nScript= 1;
-			rwhole_arange= _ws[ "F3" ];
+			rwhole_arange= _ws.Range[ "F3" ];
 			// The four cell values are joined with '~', e.g. values 1, 2, 3, 4 give "1~2~3~4", so
 			// the order F3, G3, H3, H2 is part of the answer.
 			string sHkang1= tatf.gsObject( rwhole_arange.Value2 )+ '~';
-			rwhole_arange= _ws[ "G3" ];
+			rwhole_arange= _ws.Range[ "G3" ];
 			sHkang1+= tatf.gsObject( rwhole_arange.Value2 )+ '~';
-			rwhole_arange= _ws[ "H3" ];
+			rwhole_arange= _ws.Range[ "H3" ];
 			sHkang1+= tatf.gsObject( rwhole_arange.Value2 )+ '~';
-			rwhole_arange= _ws[ "H2" ];
+			rwhole_arange= _ws.Range[ "H2" ];
 			sHkang1+= tatf.gsObject( rwhole_arange.Value2 );
 			divi1.ko_divi= sHkang1;
 
@@ -154,7 +154,7 @@ namespace WELTERIX.Exce
 			diviCounsel= divi_subject.ggmDaug( 2, "함수1" );
 			// The three function items weigh 20 + 40 + 30 = 90 points.
 			diviCounsel.knQuota= 20;
-			rwhole_arange= _ws[ "F4","F19" ];
+			rwhole_arange= _ws.Range[ "F4","F19" ];
 			// sxFormu and sxResult are reused by ref for every range; each gsMatrixFormula call
 			// overwrites them before setAnswer reads them.
 			string sxFormu= null, sxResult= null;
@@ -164,14 +164,14 @@ namespace WELTERIX.Exce
 // 함수 2
 			diviCounsel= divi_subject.ggmDaug( 3, "함수2" );
 			diviCounsel.knQuota= 40;
-			rwhole_arange= _ws[ "G4","G19" ];
+			rwhole_arange= _ws.Range[ "G4","G19" ];
 			Qa.gsMatrixFormula( ref sxFormu, ref sxResult, rwhole_arange );
 			diviCounsel.setAnswer( sxFormu, sxResult );
 
 // 함수 3
 			diviCounsel= divi_subject.ggmDaug( 4, "함수3" );
 			diviCounsel.knQuota= 30;
-			rwhole_arange= _ws[ "H4","H19" ];
+			rwhole_arange= _ws.Range[ "H4","H19" ];
 			Qa.gsMatrixFormula( ref sxFormu, ref sxResult, rwhole_arange );
 			diviCounsel.setAnswer( sxFormu, sxResult );
 
@@ -182,7 +182,7 @@ namespace WELTERIX.Exce
 			diviCounsel= VLand.bob.ggDivi( 1, 0, "표 내부 글꼴 및 글꼴 크기 지정" );
 			diviCounsel.knQuota= 2;
 			divi0= VLand.bob.ggDivi( 1, 0, 0, "글자체" );
-			rwhole_arange= _ws[ "A3","H19" ];
+			rwhole_arange= _ws.Range[ "A3","H19" ];
 			divi0.ko_divi= UFont.gsFontName( rwhole_arange.Font );
 			divi0= VLand.bob.ggDivi( 1, 0, 1, "글자크기" );
 			divi0.ko_divi= UFont.goFontSize( rwhole_arange.Font );
@@ -203,7 +203,7 @@ namespace WELTERIX.Exce
 			// that item.
 			try
 			{
-				rwhole_arange= _ws[ pDiviWord1[0], pDiviWord1[1] ];
+				rwhole_arange= _ws.Range[ pDiviWord1[0], pDiviWord1[1] ];
 				divi0.ko_divi= Qa.gsEnumHoriAlign( rwhole_arange );
 			}
 // 의심 미개 catch
@@ -218,7 +218,7 @@ namespace WELTERIX.Exce
 			}
 			try
 			{
-				rwhole_arange= _ws[ pDiviWord1[0], pDiviWord1[1] ];
+				rwhole_arange= _ws.Range[ pDiviWord1[0], pDiviWord1[1] ];
 				divi0.ko_divi= Qa.gsEnumHoriAlign( rwhole_arange );
 			}
 // 의심 미개 catch
@@ -233,7 +233,7 @@ namespace WELTERIX.Exce
 			}
 			try
 			{
-				rwhole_arange= _ws[ pDiviWord1[0], pDiviWord1[1] ];
+				rwhole_arange= _ws.Range[ pDiviWord1[0], pDiviWord1[1] ];
 				divi0.ko_divi= Qa.gsEnumHoriAlign( rwhole_arange );
 			}
 // 의심 미개 catch
@@ -254,7 +254,7 @@ namespace WELTERIX.Exce
 // 제목 행 글자 강조
 			diviCounsel= VLand.bob.ggDivi( 1, 3, "제목 글꼴 스타일 지정" );
 			diviCounsel.knQuota= 3;
-			rwhole_arange= _ws[ "A3","H3" ];
+			rwhole_arange= _ws.Range[ "A3","H3" ];
 			diviCounsel.ko_divi= UFont.gcaFontEffec( rwhole_arange.Font );
 
 // 답에 포함되지 않고 표시 형식만 평가
@@ -278,7 +278,7 @@ namespace WELTERIX.Exce
 			sDiviConditi( _mCrit, divi_conditi0, divi_conditi1, divi_conditi );
 
 // 표 테두리선
-			rwhole_arange= _ws[ bloc0_vwork.posiLeto.s_Posi, bloc0_vwork.posiRibo.s_Posi ];
+			rwhole_arange= _ws.Range[ bloc0_vwork.posiLeto.s_Posi, bloc0_vwork.posiRibo.s_Posi ];
 			diviCounsel= VLand.bob.ggDivi( 1, 6, "표 테두리선 작성" );
 			diviCounsel.knQuota= 9;
 			divi0= VLand.bob.ggDivi( 1, 6, 0, "윤곽선" );
@@ -346,13 +346,13 @@ namespace WELTERIX.Exce
 			ZSearch mSearch0, mSearch1;
 			mSearch0= new ZSearch();
 			mSearch1= new ZSearch();
-			rwhole_arange= _ws[ "A1" ];
+			rwhole_arange= _ws.Range[ "A1" ];
 			mSearch0.sAnswer_search= tatf.gsObject( rwhole_arange.Value2 );
-			rwhole_arange= _ws[ "A2" ];
+			rwhole_arange= _ws.Range[ "A2" ];
 			mSearch1.sAnswer_search= tatf.gsObject( rwhole_arange.Value2 );
-			rwhole_arange= _ws[ "B1" ];
+			rwhole_arange= _ws.Range[ "B1" ];
 			mSearch0.eatUrl_search( tatf.gsObject( rwhole_arange.Value2 ) );
-			rwhole_arange= _ws[ "B2" ];
+			rwhole_arange= _ws.Range[ "B2" ];
 			mSearch1.eatUrl_search( tatf.gsObject( rwhole_arange.Value2 ) );
 
 			ArrayList caSubject= new ArrayList();
@@ -409,21 +409,21 @@ namespace WELTERIX.Exce
 			divi0.eAbnor= TDivi.eAbnorma.text;
 			divi0.ksDest_divi= "F17";
 			divi0.knQuota= 4;
-			rwhole_arange= _ws[ divi0.sDest_divi ];
+			rwhole_arange= _ws.Range[ divi0.sDest_divi ];
 			divi0.ko_divi= rwhole_arange.Value2;
 
 			divi0= VLand.bob.Gdivi( 1, 1, 0, 1 );
 			divi0.eAbnor= TDivi.eAbnorma.text;
 			divi0.ksDest_divi= "G17";
 			divi0.knQuota= 4;
-			rwhole_arange= _ws[ divi0.sDest_divi ];
+			rwhole_arange= _ws.Range[ divi0.sDest_divi ];
 			divi0.ko_divi= rwhole_arange.Value2;
 
 			divi0= VLand.bob.Gdivi( 1, 1, 0, 2 );
 			divi0.eAbnor= TDivi.eAbnorma.text;
 			divi0.ksDest_divi= "G16";
 			divi0.knQuota= 4;
-			rwhole_arange= _ws[ divi0.sDest_divi ];
+			rwhole_arange= _ws.Range[ divi0.sDest_divi ];
 			divi0.ko_divi= rwhole_arange.Value2;
 
 			divi0= VLand.bob.ggDivi( 1, 1, 1, "셀맞춤" );
@@ -438,7 +438,7 @@ namespace WELTERIX.Exce
 			divi0.ksDest_divi= "A15";
 			divi0.knQuota= 4;
 			divi0.nScript= 1;
-			rwhole_arange= _ws[ divi0.sDest_divi ];
+			rwhole_arange= _ws.Range[ divi0.sDest_divi ];
 			divi0.ko_divi= rwhole_arange.Value2;
 			VLand.bob.ggDivi( 1, 2, 1, "병합, 셀 맞춤" ).knQuota= 4;
 			divi0= VLand.bob.ggDivi( 1, 2, 1, 0, "병합" );
@@ -480,7 +480,7 @@ namespace WELTERIX.Exce
 
 			try
 			{
-				rwhole_arange= _ws[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
+				rwhole_arange= _ws.Range[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
 				Qa.gsMatrixFormula( ref sxFormu, ref sxResult, rwhole_arange );
 				divi0.setAnswer( sxFormu, sxResult );
 			}
@@ -496,7 +496,7 @@ namespace WELTERIX.Exce
 
 			try
 			{
-				rwhole_arange= _ws[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
+				rwhole_arange= _ws.Range[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
 				Qa.gsMatrixFormula( ref sxFormu, ref sxResult, rwhole_arange );
 				divi0.setAnswer( sxFormu, sxResult );
 			}
@@ -514,7 +514,7 @@ namespace WELTERIX.Exce
 // 의심 미개 if
 			if ( bloc0_vwork!=null )
 			{
-				rwhole_arange= _ws[ bloc0_vwork.posiLeto.s_Posi, bloc0_vwork.posiRibo.s_Posi ];
+				rwhole_arange= _ws.Range[ bloc0_vwork.posiLeto.s_Posi, bloc0_vwork.posiRibo.s_Posi ];
 				divi0.knQuota= 4;
 				divi0.ko_divi= UFont.gsFontName( rwhole_arange.Font );
 				divi0= VLand.bob.ggDivi( 2, 0, 1, "글자크기" );
@@ -528,7 +528,7 @@ namespace WELTERIX.Exce
 			pDiviWord1= divi0.sDest_divi.Split( new char[]{','} );
 			try
 			{
-				rwhole_arange= _ws[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
+				rwhole_arange= _ws.Range[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
 				divi0.ko_divi= Qa.gsEnumHoriAlign( rwhole_arange );
 			}
 // 의심 미개 catch
@@ -540,7 +540,7 @@ namespace WELTERIX.Exce
 			pDiviWord1= divi0.sDest_divi.Split( new char[]{','} );
 			try
 			{
-				rwhole_arange= _ws[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
+				rwhole_arange= _ws.Range[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
 				divi0.ko_divi= Qa.gsEnumHoriAlign( rwhole_arange );
 			}
 // 의심 미개 catch
@@ -552,7 +552,7 @@ namespace WELTERIX.Exce
 			pDiviWord1= divi0.sDest_divi.Split( new char[]{','} );
 			try
 			{
-				rwhole_arange= _ws[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
+				rwhole_arange= _ws.Range[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
 				divi0.ko_divi= Qa.gsEnumHoriAlign( rwhole_arange );
 			}
 // 의심 미개 catch
@@ -574,7 +574,7 @@ namespace WELTERIX.Exce
 			pDiviWord1= divi0.sDest_divi.Split( new char[]{','} );
 			try
 			{
-				rwhole_arange= _ws[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
+				rwhole_arange= _ws.Range[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
 				divi0.ko_divi= UFont.gcaFontEffec( rwhole_arange.Font );
 			}
 // 의심 미개 catch
@@ -595,7 +595,7 @@ namespace WELTERIX.Exce
 // 의심 미개 if
 			if ( bloc0_vwork!=null )
 			{
-				rwhole_arange= _ws[ bloc0_vwork.posiLeto.s_Posi, bloc0_vwork.posiRibo.s_Posi ];
+				rwhole_arange= _ws.Range[ bloc0_vwork.posiLeto.s_Posi, bloc0_vwork.posiRibo.s_Posi ];
 				divi0= VLand.bob.ggDivi( 2, 6, 0, "윤곽선" );
 				divi0.ko_divi= Qa.gcarBorder
 					(
@@ -618,7 +618,7 @@ namespace WELTERIX.Exce
 			pDiviWord1= divi0.sDest_divi.Split( new char[]{','} );
 			try
 			{
-				rwhole_arange= _ws[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
+				rwhole_arange= _ws.Range[ pDiviWord1[ 0 ],pDiviWord1[ 1 ] ];
 				divi0.ko_divi= Qa.gcarBorder
 					(
 					rwhole_arange.Borders,

@@ -121,7 +121,7 @@ namespace WELTERIX.Exce
                 // probed per row. Data further along the row does not extend the block.
                 for (nC9 = this.knLeft_bloc; nC9 < this.knRigh_bloc; nC9++) {
                     poun.s0_Posi(nRowS, nC9);
-                    xra0 = _ws[poun.s_Posi, Missing.Value];
+                    xra0 = _ws.Range[poun.s_Posi, Missing.Value];
                     if (xra0.Value2 != null) {
                         bTrue = true;
                         break;
@@ -149,7 +149,7 @@ namespace WELTERIX.Exce
                 int nErro = 0;
                 for (nC9 = this.knLeft_bloc; nC9 < this.knRigh_bloc; nC9++) {
                     poun.s0_Posi(nRowE, nC9);
-                    xra0 = _ws[poun.s_Posi, Missing.Value];
+                    xra0 = _ws.Range[poun.s_Posi, Missing.Value];
                     if (xra0.Value2 != null) {
                         bTrue = true;
                         break;
@@ -175,7 +175,7 @@ namespace WELTERIX.Exce
                 int nErro = 0;
                 for (int nR9 = this.knTop_bloc; nR9 < this.knBott_bloc; nR9++) {
                     poun.s0_Posi(nR9, nCS);
-                    xra0 = _ws[poun.s_Posi, Missing.Value];
+                    xra0 = _ws.Range[poun.s_Posi, Missing.Value];
                     if (xra0.Value2 != null) {
                         bTrue = true;
                         break;
@@ -197,7 +197,7 @@ namespace WELTERIX.Exce
                 int nErro = 0;
                 for (int nR9 = this.knTop_bloc; nR9 < this.knBott_bloc; nR9++) {
                     poun.s0_Posi(nR9, nCE);
-                    xra0 = _ws[poun.s_Posi, Missing.Value];
+                    xra0 = _ws.Range[poun.s_Posi, Missing.Value];
                     if (xra0.Value2 != null) {
                         bTrue = true;
                         break;
@@ -437,7 +437,7 @@ namespace WELTERIX.Exce
                     poun.s0_Posi(nRow, nCe);
                     // Each cell's border is read on its own, so the result holds one entry per
                     // cell along the chosen edge, running left to right or top to bottom.
-                    sOne = Qa.gsBorder(_ws[poun.s_Posi, poun.s_Posi].Borders[_xbo]);
+                    sOne = Qa.gsBorder(_ws.Range[poun.s_Posi, poun.s_Posi].Borders[_xbo]);
                     _ca.yAdd_carray(sOne);
                 }
             } else if ((_xbo == XlBordersIndex.xlEdgeLeft) || (_xbo == XlBordersIndex.xlEdgeRight)) {
@@ -451,7 +451,7 @@ namespace WELTERIX.Exce
 
                 for (int n = nRoS; n <= nRoE; n++) {
                     poun.s0_Posi(n, nCe);
-                    sOne = Qa.gsBorder(_ws[poun.s_Posi, poun.s_Posi].Borders[_xbo]);
+                    sOne = Qa.gsBorder(_ws.Range[poun.s_Posi, poun.s_Posi].Borders[_xbo]);
                     _ca.yAdd_carray(sOne);
                 }
             }
@@ -506,7 +506,7 @@ namespace WELTERIX.Exce
             for (int nC1 = this.knLeft_bloc; nC1 <= this.knRigh_bloc; nC1++) {
                 char ca1 = (char)(nC1 - 1 + 65);
                 string sNam = ca1.ToString() + sRow1;
-                Range ran = _ws[sNam, Missing.Value];
+                Range ran = _ws.Range[sNam, Missing.Value];
                 if (ran.Value2 != null)
                     return ran;
             }

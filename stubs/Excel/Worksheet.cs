@@ -31,8 +31,6 @@ namespace Microsoft.Office.Interop.Excel
             Microsoft.Office.Interop.Excel.Range.Absent(index) ? all : (object)all[Convert.ToInt32(index)];
 
         public RangeIndexer Range => new RangeIndexer(this);
-        [System.Runtime.CompilerServices.IndexerName("_Default")]
-        public Range this[object Cell1, object Cell2 = null] => Range[Cell1, Cell2];
 
         public Range UsedRange
         {

@@ -22,7 +22,7 @@ namespace WELTERIX.Exce.itq {
    TDivi _dd = _d.prow ("글꼴");
    _dd.knQuota = 10;
    TDivi _dda;
-   Range _rg = _ws[posiLeto.s_Posi, posiRibo.s_Posi];
+   Range _rg = _ws.Range[posiLeto.s_Posi, posiRibo.s_Posi];
    _dda = _dd.prow ("이름");
    object _o = WELTERIX.UFont.gsFontName (_rg.Font);
    // Returns before any other row is filled when the font name cannot be read.
@@ -46,7 +46,7 @@ namespace WELTERIX.Exce.itq {
     for (int _ic0 = 0; _ic0 < _ic; _ic0++) {
      VCell _cl = aayyCell[_ir0, _ic0];
      if (_cl != null) {
-      Range _rg0 = _ws[_cl.r_Posi.s_Posi, Missing.Value];
+      Range _rg0 = _ws.Range[_cl.r_Posi.s_Posi, Missing.Value];
       // In the first land, validation is taken from the first cell whose Formula1 can be read, and
       // that cell's position is stored as the target.
       if (_dostz == null) {
@@ -103,7 +103,7 @@ namespace WELTERIX.Exce.itq {
      return;
      }
     }
-   Range _rg = _ws[posiLeto.s_Posi, posiRibo.s_Posi];
+   Range _rg = _ws.Range[posiLeto.s_Posi, posiRibo.s_Posi];
    bita[4] = true;
    eat_flesh (_ws);
    cook_flesh (_dostz);

@@ -106,7 +106,7 @@ namespace WELTERIX.Exce.itq {
       // The block at C20 decides the task variant: a table means table formatting, otherwise goal
       // seek is read from the C4 block.
       blHigh = Qa.gBlockFrSeed ("C20", _ws);
-      Range _rg = _ws[blHigh.posiLeto.s_Posi, blHigh.posiRibo.s_Posi];
+      Range _rg = _ws.Range[blHigh.posiLeto.s_Posi, blHigh.posiRibo.s_Posi];
       if (_rg.ListObject != null) { // 목표값 찾기가 없을 수도 있다
        _di.s0_divi = "[제 2 작업] 필터 및 서식";
        _d = _di.prow ("표 서식");
@@ -126,7 +126,7 @@ namespace WELTERIX.Exce.itq {
        }
       } else if (land.blHigh != null) { // 첫번째 마당에서의 정보를 가져와야 한다
       _d = _di.prow ("표 서식"); // 중복이 되도록. 이전꺼와 현재가 함께 있는 것을 찾는다
-      Range _rg = _ws[land.blHigh.posiLeto.s_Posi, land.blHigh.posiRibo.s_Posi];
+      Range _rg = _ws.Range[land.blHigh.posiLeto.s_Posi, land.blHigh.posiRibo.s_Posi];
       if (_rg.ListObject != null) {
        _d.ko_divi = _rg.ListObject.TableStyle.NameLocal; // 서식
        }

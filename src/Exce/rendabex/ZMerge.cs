@@ -7,13 +7,13 @@ namespace WELTERIX.Exce.rendabex {
  public class ZMerge {
   public void eat_zmerge (TDivi _di0, _Worksheet _ws, string _sSeed) {
    // Returns without adding any rows when the seed cell is not inside a merged block.
-   WBlock _wb_blocMerge = Qa.gBlocMerge (_ws[_sSeed, Missing.Value]);
+   WBlock _wb_blocMerge = Qa.gBlocMerge (_ws.Range[_sSeed, Missing.Value]);
    if (_wb_blocMerge == null) {
     return;
     }
    TDivi _d00 = _di0.prow ("제목, 셀 병합");
    // Text, alignment and font are read from the top-left cell of the merged block.
-   Range _rg = _ws[_wb_blocMerge.posiLeto.s_Posi, Missing.Value];
+   Range _rg = _ws.Range[_wb_blocMerge.posiLeto.s_Posi, Missing.Value];
    TDivi _d0 = _d00.prow ("제목, 병합");
    TDivi _d = _d0.prow ("내용");
    _d.eAbnor = TDivi.eAbnorma.text;
