@@ -1,836 +1,418 @@
 using System;
-using System.Linq;
-
-using System.Windows.Forms;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.Collections;
-
-using WELTERIX.Exce;
-using WELTERIX.Powe;
-
-using COMExce = Microsoft.Office.Interop.Excel;
-using COMApow = Microsoft.Office.Interop.PowerPoint;
-
+using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
+using PowerP = Microsoft.Office.Interop.PowerPoint;
 
 namespace WELTERIX
 {
-	/// <summary>
-	/// Tree node of read values: a Spore's children are the Spores added through prow, each holding
-	/// a name and a value.
-	/// </summary>
-	public  class Spore : ArrayList
-	{
-		public bool did;
-		public string name;
-		public object valu;
-
-		public Spore()
-		{
-		}
-		public Spore(string _s, object _ob)
-		{
-			name = _s;
-			valu = _ob;
-		}
-		public Spore prow(string _s, object _ob)
-		{
-			Spore se = new Spore(_s, _ob);
-			Add(se);
-			return se;
-		}
-		/// <summary>
-		/// Returns the first child whose name equals the node's s0_divi, or null when none matches.
-		/// </summary>
-		public Spore jjSpo(TDivi _td)
-		{
-			foreach (Spore se in this)
-			{
-				if (se.name == _td.s0_divi)
-				{
-					return se;
-				}
-			}
-			return null;
-		}
-	}
-	public class QTwink : ArrayList
-	{
-		public TDivi tdiv;
-		public Twink best;
-	}
-	/// <summary>
-	/// Walks a TDivi tree against a read Spore tree and adds up a mismatch score in wrong.
-	/// </summary>
-	public class Twink
-	{
-		public Spore spor;
-		public short wrong;
-
-
-		/// <summary>
-		/// A null _qsp means this branch was not read at all, so every leaf below counts as
-		/// missing.
-		/// </summary>
-		public void relent(TDivi _td, Spore _qsp)
-		{
-			if (_qsp == null)
-			{
-				foreach (TDivi di in _td.ram_divi)
-				{
-					if (di.ram_divi.Count > 0)
-					{
-						// With no Spore the whole subtree is scored as missing.
-						relent(di, null);
-					}
-					else if (di.nQuot_divi != 0)
-					{
-						// A missing leaf adds its own nQuot_divi, or -1 when that is zero.
-						wrong += (short)di.nQuot_divi;
-					}
-					else
-						wrong += -1;
-				}
-				return;
-			}
-			foreach (TDivi di in _td.ram_divi)
-			{
-				Spore tm = _qsp.jjSpo(di);
-				if (di.ram_divi.Count > 0)
-				{
-					// A group node recurses with its matched child, which may be null and then
-					// scores the group as missing.
-					relent(di, tm);
-				}
-				else if (tm == null)
-				{
-					if (di.nQuot_divi != 0)
-					{
-						wrong += (short)di.nQuot_divi;
-					}
-					else
-						wrong += -1;
-				}
-				else
-				{
-					// A found leaf adds whatever compSpore returns for its value.
-					wrong += (short)di.compSpore(tm.valu);
-				}
-			}
-		}
-	}
-	[Serializable]
-	public class VLegend : URule
-	{
-		public string sLocat_legend;
-		public string sFont;
-		public bool bShadow_legend;
-
-		/// <summary>
-		/// Static, so these are shared by all instances; u2sLocat must run right after they are
-		/// set.
-		/// </summary>
-		static double dXx, dYy;
-
-		public VLegend()
-		{
-			s_rule = "범례";
-		}
-		/// <summary>
-		/// Splits the chart into thirds on each axis. Appends to sLocat_legend, so it must be null
-		/// on entry for the centre case to apply.
-		/// </summary>
-		void u2sLocat()
-		{
-			if (dXx > 0.67)
-			{
-				sLocat_legend += "오른쪽, ";
-			}
-			else if (dXx < 0.33)
-			{
-				sLocat_legend += "왼쪽, ";
-			}
-			if (dYy > 0.67)
-			{
-				sLocat_legend += "아래쪽, ";
-			}
-			else if (dYy < 0.33)
-			{
-				sLocat_legend += "위쪽, ";
-			}
-			if (sLocat_legend == null)
-			{
-				sLocat_legend = "가운데";
-			}
-		}
-
-
-		public bool eat_legend(COMExce._Chart _ch, WChart _vch)
-		{
-			COMExce.Legend legend;
-			try
-			{
-				legend = _ch.Legend;
-				// Centre of the legend as a fraction of chart size, e.g. Left 300, Width 100,
-				// chart width 400 gives (300+50)/400 = 0.875, which reads as right.
-				dXx = (double)legend.Left + (double)legend.Width / 2;
-				dYy = (double)legend.Top + (double)legend.Height / 2;
-
-				// fWidth_chart and fHeigh_chart must already be set; WChart._karma sets them
-				// before calling here.
-				dXx /= _vch.fWidth_chart;
-				dYy /= _vch.fHeigh_chart;
-			}
-			catch { return true; }
-			sFont = Qaa.gsFont(legend.Font);
-			bShadow_legend = legend.Shadow;
-			u2sLocat();
-			return false;
-
-		}
-		public bool karma(COMApow.Chart _ch, WChart _vch)
-		{
-			COMApow.Legend legend;
-			try
-			{
-				legend = _ch.Legend;
-				dXx = (double)legend.Left + (double)legend.Width / 2;
-				dYy = (double)legend.Top + (double)legend.Height / 2;
-
-				dXx /= _vch.fWidth_chart;
-				dYy /= _vch.fHeigh_chart;
-			}
-			catch { return true; }
-			sFont = Qaa.gsFont(legend.Font);
-			bShadow_legend = legend.Shadow;
-			u2sLocat();
-			return false;
-
-		}
-
-		public void drin_legend(TDivi _di)
-		{
-			_di.prow("위치").ko_divi = sLocat_legend;
-			_di.prow("글꼴").ko_divi = sFont;
-			// The shadow row is added only when true, so its absence stands for no shadow.
-			if (bShadow_legend)
-			{
-				_di.prow("그림자").ko_divi = bShadow_legend;
-			}
-		}
-
-
-
-
-
-	}
-
-	[Serializable]
-	public class WChart
-	{
-		public virtual ZAxis NewAxis() { return new ZAxis(); }
-
-		public double fWidth_chart, fHeigh_chart;
-		public QSeries qserie = new QSeries();
-		public VLegend legend = new VLegend();
-
-
-
-		public AxisValu axisValue, axis2valu;
-		public ZAxis axisCategory;
-
-		public virtual void _karma(COMApow.Chart _ch)
-		{
-			// Chart size is read first because the legend reader divides by it.
-			fHeigh_chart = _ch.ChartArea.Height;
-			fWidth_chart = _ch.ChartArea.Width;
-			if (legend.karma(_ch, this))
-				legend.kb_failEat = true;
-			axisCategory = new ZAxis();
-			axisCategory._karma(_ch, 
-				COMApow.XlAxisType.xlCategory, 
-				COMApow.XlAxisGroup.xlPrimary);
-			if (axisCategory.kb_failEat)
-				axisCategory = null;
-
-			axisValue = new AxisValu();
-			axisValue._karma(_ch, 
-				COMApow.XlAxisType.xlValue,
-				COMApow.XlAxisGroup.xlPrimary);
-			if (axisValue.kb_failEat)
-				axisValue = null;
-
-			qserie.eat_zserie(_ch);
-		}
-
-		public virtual void _karma(COMExce._Chart _ch)
-		{
-			try
-			{
-				fHeigh_chart = _ch.ChartArea.Height;
-				fWidth_chart = _ch.ChartArea.Width;
-				if (legend.eat_legend(_ch, this))
-					legend.kb_failEat = true;
-				// The result is not kept; if this throws, the catch skips all axis reads below and
-				// leaves them unset, while series are still read.
-				_ch.Axes(COMExce.XlAxisType.xlCategory, 
-					COMExce.XlAxisGroup.xlPrimary);
-
-				axisValue = new AxisValu();
-				axisValue._karma(_ch, 
-					COMExce.XlAxisType.xlValue,
-					COMExce.XlAxisGroup.xlPrimary);
-				// A failed axis is set to null so it is treated as absent.
-				if (axisValue.kb_failEat)
-					axisValue = null;
-
-				axis2valu = new AxisValu();
-				axis2valu._karma(_ch,
-					COMExce.XlAxisType.xlValue,
-					COMExce.XlAxisGroup.xlSecondary);
-				if (axis2valu.kb_failEat)
-					axis2valu = null;
-
-				axisCategory = new ZAxis();
-				axisCategory._karma(_ch,
-					COMExce.XlAxisType.xlCategory,
-					COMExce.XlAxisGroup.xlPrimary);
-				if (axisCategory.kb_failEat)
-					axisCategory = null;
-			}
-			catch{ }
-
-			qserie.eat_zserie(_ch);
-		}
-	}
-
-	[Serializable]
-	public class WSeries
-	{
-		public CArray tColor = new CArray(true);
-		public CArray fillPattern = new CArray(true);
-		public bool kb_Line_wserie
-		{
-			// Kept as bit 1 of the 16-bit BitArray.
-			get { return egg_wserie[1]; }
-			set { egg_wserie[1] = value; }
-		}
-		/// <summary>
-		/// Only needed while reading, so it is left out of serialization.
-		/// </summary>
-		[NonSerialized]
-		Array array_wserie;
-		private BitArray egg_wserie = new BitArray(16);
-
-
-		public string sName_wserie;
-		public string sMarker;
-		public string sLabel_wserie;
-		public string fontLabel;
-		public object oBorderWeight;
-		public Object oType_wserie;
-
-
-		public bool eat_wserie(COMExce.Series se, QSeries _zse)
-		{
-			// Line chart types skip fill reading and record only border weights.
-			oType_wserie = se.ChartType;
-			if (oType_wserie.ToString().Contains("Line"))
-			{
-				kb_Line_wserie = true;
-			}
-
-			int cr, nn;
-			try
-			{
-				string ss = se.Formula;
-				sName_wserie = ss;
-				if (se.MarkerStyle != COMExce.XlMarkerStyle.xlMarkerStyleNone)
-				{
-					sMarker = se.MarkerStyle.ToString() + ":" + se.MarkerSize.ToString();
-				}
-				else
-					sMarker = null;
-			}
-			catch { }
-			try
-			{
-				array_wserie = se.XValues as Array;
-			}
-			catch { }
-			// A series without category values is rejected, and the caller drops it.
-			if (array_wserie == null)
-				return false;
-			nn = array_wserie.Length;
-			// Office arrays and Points are 1-based, so indices run from 1 to Length.
-			for (cr = 1; cr <= nn; cr++)
-			{
-				COMExce.Point pe = null;
-				try
-				{
-					pe = (COMExce.Point)se.Points(cr);
-				}
-				catch {
-					// A point that cannot be fetched ends the loop; the points read so far are
-					// kept and the series is still accepted.
-					break;
-				}
-				string s = null;
-				s= array_wserie.GetValue(cr).ToString();
-				// Single-pass block: break leaves only this block, not the point loop, and an
-				// exception skips the rest of this point.
-				do{
-					try
-					{
-						if (pe.HasDataLabel)
-						{
-							sLabel_wserie += s + ":" + pe.DataLabel.Text + ", ";
-
-							if (fontLabel == null)
-							{
-								fontLabel = Qaa.gsFont(pe.DataLabel.Font);
-							}
-						}
-					}
-					catch { }
-					try
-					{
-						object ob;
-						if (!kb_Line_wserie)
-						{
-							ob = Exce.Qa.gFillChart(pe.Fill);
-							if (ob != null)
-							{
-								if (ob is TColor)
-								{
-									tColor.yAdd_carray(ob);
-								}
-								else
-								{
-									fillPattern.yAdd_carray(ob);
-								}
-							}
-						}
-
-						ob = pe.Border.Weight;
-						_zse.carWeightLine_zserie.yAdd_carray(ob);
-						break;
-					}
-					catch { }
-				}while(false);
-			}
-			return true;
-		}
-
-		public bool eat_wserie(COMApow.Series se, QSeries _zse)
-		{
-			oType_wserie = se.ChartType;
-			if (oType_wserie.ToString().Contains("Line"))
-			{
-				kb_Line_wserie = true;
-			}
-
-			array_wserie = se.XValues as Array;
-			if (array_wserie == null)
-				return false; 
-
-
-			int cr;
-			int nn = array_wserie.Length;
-			for (cr = 1; cr <= nn; cr++)
-			{
-				COMApow.Point pe = (COMApow.Point)se.Points(cr);
-				string s = null;
-				s = array_wserie.GetValue(cr).ToString();
-
-				if (pe.HasDataLabel)
-				{
-					sLabel_wserie += s + ":" + pe.DataLabel.Text + ", ";
-
-					if (fontLabel == null)
-					{
-						fontLabel = Qaa.gsFont(pe.DataLabel.Font);
-					}
-				}
-
-				object ob;
-				if (!kb_Line_wserie)
-				{
-					ob = Powe.Qa.gFillChart(pe.Fill);
-					if (ob != null)
-					{
-						if (ob is TColor)
-						{
-							tColor.yAdd_carray(ob);
-						}
-						else
-						{
-							fillPattern.yAdd_carray(ob);
-						}
-					}
-				}
-
-				ob = pe.Border.Weight;
-				_zse.carWeightLine_zserie.yAdd_carray(ob);
-			}
-
-			return true;
-		}
-
-
-	}
-
-	[Serializable]
-	public class ZAxis : URule
-	{
-		public bool bHasMajorGridLines;
-		public string sFont;
-		public string sTitle_axis;
-
-
-		public void _karma(COMExce._Chart _ch, 
-			COMExce.XlAxisType _eType,  COMExce.XlAxisGroup _eGroup)
-		{
-			COMExce.Axis axi;
-			try
-			{
-				// Fails, and sets kb_failEat, when the chart has no axis of this type in this
-				// group.
-				axi = ((COMExce.Axes)_ch.Axes(System.Reflection.Missing.Value,
-					_eGroup))
-					.Item(_eType, _eGroup);
-			}
-			catch
-			{
-				kb_failEat = true;
-				return;
-			}
-			if (karma(axi))
-			{
-				kb_failEat = true;
-				return;
-			}
-
-		}
-		public virtual void _karma(COMApow.Chart _ch,
-			COMApow.XlAxisType _eType, COMApow.XlAxisGroup _eGroup)
-		{
-			COMApow.Axis axi = null;
-			try
-			{
-				axi = ((COMApow.Axes)_ch.Axes(System.Reflection.Missing.Value,
-					_eGroup)).Item(_eType, _eGroup);
-			}
-			catch
-			{
-				kb_failEat = true;
-				return;
-			}
-			if (karma(axi))
-			{
-				kb_failEat = true;
-				return;
-			}
-		}
-
-		public virtual bool karma(COMExce.Axis _axi)
-		{
-			try
-			{
-				if (_axi.HasTitle)
-				{
-					sTitle_axis = _axi.AxisTitle.Text;
-				}
-				sFont = Qaa.gsFont(_axi.TickLabels.Font);
-				bHasMajorGridLines = _axi.HasMajorGridlines;
-			}
-			catch
-			{
-				return true;
-			}
-			return false;
-		}
-		public virtual bool karma(COMApow.Axis _axi)
-		{
-			try
-			{
-				if (_axi.HasTitle)
-				{
-					sTitle_axis = _axi.AxisTitle.Text;
-				}
-				sFont = Qaa.gsFont(_axi.TickLabels.Font);
-				bHasMajorGridLines = _axi.HasMajorGridlines;
-			}
-			catch
-			{
-				return true;
-			}
-			return false;
-		}
-
-		public virtual void rin_axis(TDivi _di)
-		{
-
-			if (sTitle_axis != null)
-			{
-				TDivi ti = _di.prow("제목");
-				ti.eAbnor = TDivi.eAbnorma.text;
-				ti.ko_divi = sTitle_axis;
-				// The font row is written only when the axis has a title.
-				_di.prow("폰트").ko_divi = sFont;
-			}
-			_di.prow("눈금선 표시").ko_divi = bHasMajorGridLines;
-		}
-
-
-	}
-	[Serializable]
-	public class AxisValu : ZAxis
-	{
-		public string sNumberFormat_axis;
-		public double dMajorUnit;
-		public double dMaximumScale;
-		public double dMinimumScale;
-		public bool bReversePlotOrder;
-		public bool MajorUnitIsAuto;
-
-		public override bool karma(COMExce.Axis _axi)
-		{
-			// The numeric fields are read only if the base title, font and gridline read succeeds.
-			if (base.karma(_axi))
-				return true;
-			
-			try
-			{
-				sNumberFormat_axis = _axi.TickLabels.NumberFormat;
-				dMajorUnit = _axi.MajorUnit;
-				dMinimumScale = _axi.MinimumScale;
-				dMaximumScale = _axi.MaximumScale;
-
-				// Rounding to 5 places removes floating-point noise so values compare equal to
-				// expected answers, e.g. 0.30000000000000004 becomes 0.3.
-				dMajorUnit = Math.Round(dMajorUnit, 5);
-				dMinimumScale = Math.Round(dMinimumScale, 5);
-				dMaximumScale = Math.Round(dMaximumScale, 5);
-				bReversePlotOrder = _axi.ReversePlotOrder;
-				MajorUnitIsAuto = _axi.MajorUnitIsAuto;
-			}
-			catch
-			{
-				return true;
-			}
-			return false;
-		}
-		public override bool karma(COMApow.Axis _axi)
-		{
-			if (base.karma(_axi))
-				return true;
-			
-			try
-			{
-				sNumberFormat_axis = _axi.TickLabels.NumberFormat;
-				dMajorUnit = _axi.MajorUnit;
-				dMinimumScale = _axi.MinimumScale;
-				dMaximumScale = _axi.MaximumScale;
-
-				dMajorUnit = Math.Round(dMajorUnit, 5);
-				dMinimumScale = Math.Round(dMinimumScale, 5);
-				dMaximumScale = Math.Round(dMaximumScale, 5);
-				bReversePlotOrder = _axi.ReversePlotOrder;
-				MajorUnitIsAuto = _axi.MajorUnitIsAuto;
-
-			}
-			catch
-			{
-				return true;
-			}
-			return false;
-		}
-		public override void rin_axis(TDivi _di)
-		{
-			base.rin_axis(_di);
-
-			_di.prow("단위").ko_divi = dMajorUnit;
-			_di.prow("값을 거꾸로").ko_divi = bReversePlotOrder;
-			// Both bounds go in one row, e.g. "0, 100".
-			_di.prow("최소값, 최대값").ko_divi = dMinimumScale + ", " + dMaximumScale;
-			if (sNumberFormat_axis != null)
-			{
-				_di.prow("표시 형식").ko_divi = sNumberFormat_axis;
-			}
-		}
-
-	}
-	[Serializable]
-	public class QSeries : URule
-	{
-		public CArray caMarker = new CArray();
-
-		public CArray carName_zserie = new CArray();
-		public CArray caFontLabel = new CArray();
-		public CArray carLabel_zserie = new CArray();
-		public CArray carWeightLine_zserie = new CArray(true);
-		public CArray carPattern_zserie = new CArray();
-		public CArray carColor_zserie = new CArray(true);
-		public CArray carType_qserie = new CArray(true);
-
-		public QSeries()
-		{
-			s_rule = "데이터 계열";
-			caFontLabel.kb_lumpPrev = true;
-			carName_zserie.kb_proliferate = true;
-			carType_qserie.kb_sort_carr = true;
-		}
-		public virtual WSeries NewWSerie() { return new WSeries(); }
-
-		public void eat_zserie(COMExce._Chart _ch)
-		{
-			foreach (COMExce.Series se in (COMExce.SeriesCollection)_ch.SeriesCollection(System.Reflection.Missing.Value))
-			{
-				WSeries gser = NewWSerie();
-				// A series that fails to read is skipped and the loop goes on.
-				if (gser.eat_wserie(se, this))
-					faience(gser);
-			}
-			usAreaData();
-		}
-
-		public void eat_zserie(COMApow.Chart _ch)
-		{
-			COMApow.SeriesCollection scc = (COMApow.SeriesCollection)_ch.SeriesCollection(
-				System.Reflection.Missing.Value);
-			int cr;
-			int nn = scc.Count;
-			for (cr = 1; cr <= nn; cr++)
-			{
-				COMApow.Series se = (COMApow.Series)scc.Item(cr);
-				WSeries gser = NewWSerie();
-				// Unlike the Excel reader, the first failed series stops reading the rest.
-				if (!gser.eat_wserie(se, this))
-					break;
-				faience(gser);
-			}
-			usAreaData();
-		}
-
-		public void faience(WSeries wse)
-		{
-			if (wse.sMarker != null)
-			{
-				caMarker.yAdd_carray(wse.sMarker);
-			}
-			carName_zserie.yAdd_carray(wse.sName_wserie);
-			caFontLabel.yAdd_carray(wse.fontLabel);
-			carLabel_zserie.yAdd_carray(wse.sLabel_wserie);
-			if (wse.fillPattern.Count > 0)
-			{
-				carPattern_zserie.yAdd_carray(wse.fillPattern);
-			}
-			if (wse.tColor.Count > 0)
-			{
-				carColor_zserie.yAdd_carray(wse.tColor);
-			}
-
-			carType_qserie.yAdd_carray(wse.oType_wserie);
-		}
-
-
-		public override void rin_rule(TDivi _di)
-		{
-			base.rin_rule(_di);
-			if (caMarker.Count > 0)
-			{
-				div_.prow("표식 모양:크기").ko_divi = caMarker;
-			}
-			if (carLabel_zserie.Count > 0)
-			{
-				div_.prow("값 표시").ko_divi = carLabel_zserie;
-				div_.prow("폰트").ko_divi = caFontLabel;
-			}
-			if (carPattern_zserie.Count > 0)
-			{
-				div_.prow("무늬").ko_divi = carPattern_zserie;
-			}
-
-			int cr= carColor_zserie.Count;
-			if (cr > 2 && cr == carColor_zserie.nCounNet)
-			{
-				div_.prow("요소마다 다른 색").ko_divi = "Ok";
-			}
-
-		}
-
-		public void rinPoDiat(TDivi _di)
-		{
-			base.rin_rule(_di);
-			div_.prow("타입").ko_divi = carType_qserie;
-
-			div_.prow("값 표시").ko_divi = carLabel_zserie;
-			div_.prow("폰트").ko_divi = caFontLabel;
-			if (carPattern_zserie.Count > 0)
-			{
-				div_.prow("채우기 효과").ko_divi = carPattern_zserie;
-			}
-			if (carColor_zserie.Count > 0)
-			{
-				div_.prow("채우기").ko_divi = carColor_zserie;
-			}
-
-		}
-		/// <summary>
-		/// The parameter div_ hides the field of the same name, so rows go to the argument.
-		/// </summary>
-		public void rinPoItq(TDivi div_)
-		{
-			div_.prow("타입").ko_divi = carType_qserie;
-
-			div_.prow("값 표시").ko_divi = carLabel_zserie;
-			if (carPattern_zserie.Count > 0)
-			{
-				div_.prow("채우기 효과").ko_divi = carPattern_zserie;
-			}
-			if (carColor_zserie.Count > 0)
-			{
-				div_.prow("채우기").ko_divi = carColor_zserie;
-			}
-
-
-		}
-		/// <summary>
-		/// Each name must be a SERIES formula. For "=SERIES(Sheet1!$B$1,Sheet1!$A$2:$A$5,...)" the
-		/// label is "$B$1", and the first series gives the root "$A$2:$A$5".
-		/// </summary>
-		public void usAreaData()
-		{
-			int ln = carName_zserie.Count;
-			if (ln < 1)
-			{
-				return;
-			}
-			string s;
-			int cr;
-			for(cr= 0; cr<ln; cr++)
-			{
-				s = (string)carName_zserie[cr];
-				int ds = s.IndexOf('!');
-				int de = s.IndexOf(',', ds + 1);
-				int rs = s.IndexOf('!', de + 1);
-				int re = s.IndexOf(',', rs + 1);
-
-				string s2 = s.Substring(ds + 1, de - ds - 1);
-				caLabel.Add(s2);
-				if (cr == 0)
-				{
-					sRoot = s.Substring(rs + 1, re - rs - 1);
-				}
-			}
-			sAreaData = sRoot + " : " + caLabel.ToString();
-		}
-		public string sAreaData;
-		string sRoot;
-		CArray caLabel = new CArray();
-		object ooo;
-	}
-
-
-}
+  public static class Qaa
+  {
+    static string sVersio = "v090720";
+
+    public static Hashtable haSubject = null;//<xeSubj, TGenus>
+    public static bool gEqual(object _ob0, object _ob1)
+    {
+      if(_ob0 == null) return (_ob1==null);
+      if(_ob1 == null) return false;
+      return _ob0.Equals(_ob1);
+    }
+
+    public static xeSubj gxSubject(string _s)
+    {
+      foreach(xeSubj _esuj in haSubject.Keys)
+      {
+        TGenus ta = (TGenus) haSubject[_esuj];
+        if(_s == ta.sSubj_genus) return _esuj;
+      }
+      return xeSubj.excel;
+    }
+    public static string gsFont(Microsoft.Office.Interop.PowerPoint.ChartFont _font)
+    {
+      string s = _font.Name.ToString() + ", "+_font.Size.ToString();
+      try
+      {
+      if((bool)_font.Shadow) s+=", 그림자";
+      if((bool)_font.Bold) s+=", 진하게";
+      if((bool)_font.Underline) s+=", 밑줄";
+      if((bool)_font.Italic) s+=", 기울임꼴";
+      }
+      catch
+      {
+      }
+      return s;
+    }
+    
+    public static string gsFont(PowerP.Font _font)
+    {
+      string s = _font.Name + ", "+_font.Size;
+      try
+      {
+      if(_font.Shadow == Microsoft.Office.Core.MsoTriState.msoTrue) s+=", 그림자";
+      if(_font.Bold == Microsoft.Office.Core.MsoTriState.msoTrue) s+=", 진하게";
+      if(_font.Underline == Microsoft.Office.Core.MsoTriState.msoTrue) s+=", 밑줄";
+      if(_font.Italic == Microsoft.Office.Core.MsoTriState.msoTrue) s+=", 기울임꼴";
+      }
+      catch
+      {
+      }
+      return s;
+    }
+    public static string gsFont(PowerP.TextRange _ra)
+    {
+      _ra = WELTERIX.Powe.Qa.gRangePure0(_ra, false);
+      return gsFont(_ra.Font);
+    }
+    public static string gsFont(Excel.Font _font)
+    {
+      string s = _font.Name.ToString() + ", "+_font.Size.ToString();
+      try
+      {
+
+      if((bool)_font.Shadow) s+=", 그림자";
+      if((bool)_font.Bold) s+=", 진하게";
+      if((bool)_font.Underline) s+=", 밑줄";
+      if((bool)_font.Italic) s+=", 기울임꼴";
+      }
+      catch
+      {
+      }
+      return s;
+    }
+    
+    public static xeMutant gxMutant(string _s)
+    {
+      if(_s.Contains("lead")) return xeMutant.leaders;
+      char ceg = _s[4];
+      if(ceg == 'a') return xeMutant.civilser;
+      if(ceg == 'i') return xeMutant.civilse1;
+      return xeMutant.norm;
+    }
+    public static string gsMetamorphosis(xeMetamorphosis _xMe)
+    {
+      if(_xMe == xeMetamorphosis.emptyFile) return "빈 파일";
+      if(_xMe == xeMetamorphosis.zeroPoint) return "점수0점";
+      if(_xMe == xeMetamorphosis.absentFile) return "미 제출";
+      if(_xMe == xeMetamorphosis.wrongFile) return "파일 오류";
+      return "정상 채점";
+    }
+    static void yAddSubjectHangul()
+    {
+      TGenus ta = new TGenus(xeSubj.hangul);
+      ta.s_Filter = "한글 hwp Files|*.hwp;*.hwpcr";
+      ta.s1_Filter = "한글 hwp Files|*.hwp";
+      ta.sCrit_Filter = "한글 정답파일 hwpcr Files|*.hwpcr";
+      haSubject.Add(xeSubj.hangul , ta);
+    }
+    public static void vInit_qa(bool _bClea)
+    {
+      if(_bClea) haSubject = null;
+      if(haSubject != null)return;
+      haSubject = new Hashtable();
+      
+      TGenus ta;
+
+      if(tat.xSupervise == xeSupervise.munser || tat.xSupervise==xeSupervise.munserPu)
+      {
+        yAddSubjectHangul();
+        return;
+      }
+      if(tat.xSupervise == xeSupervise.prometric)
+      {
+        ta = new TGenus(xeSubj.wordall);
+        ta.sExt_Filter = "doc";
+        haSubject.Add(xeSubj.wordall , ta);
+        //
+        ta = new TGenus(xeSubj.jungUm);
+        ta.s_Filter = "훈민정음 gul Files|*.gul;*.gulcr";
+        ta.s1_Filter = "훈민정음 gul Files|*.gul";
+        ta.sCrit_Filter = "훈민정음";
+        ta.sSubj_genus = "훈민정음";
+        ta.sExt_Filter = "gul";
+        haSubject.Add(xeSubj.jungUm , ta);
+        //
+        ta = new TGenus(xeSubj.word);
+        ta.s_Filter = "워드 docx; doc Files, 정답설정파일|*.docx;*.doc;*.docxcr;*.doccr;*.rtf";
+        ta.s1_Filter = "워드 docx; doc Files|*.docx;*.doc;*.rtf";
+        ta.sCrit_Filter = "워드 정답파일 docxcr; doccr Files|*.docxcr;*.doccr;";
+        haSubject.Add(xeSubj.word , ta);
+      }
+      if(tat.xSupervise == xeSupervise.korcham)
+      {
+        ta = new TGenus(xeSubj.access);
+        ta.s1_Filter = "액세스 accdb; accdb Files|*.accdb";
+        haSubject.Add(xeSubj.access , ta);
+      }
+      else
+      {
+        yAddSubjectHangul();
+
+        ta = new TGenus(xeSubj.power);
+        ta.s_Filter = "파워포인트 pptx; ppt Files, 정답설정파일|*.pptx;*.ppt;*.pptxcr;*.pptcr";
+        ta.s1_Filter = "파워포인트 pptx; ppt Files|*.pptx;*.ppt";
+        ta.sCrit_Filter = "파워포인트 정답파일 pptxcr; pptcr Files|*.pptxcr;*.pptcr";
+        haSubject.Add(xeSubj.power , ta);
+      }
+
+      ta = new TGenus(xeSubj.excel);
+      ta.s_Filter = "엑셀 xlsx; xlsm; xls Files, 정답설정파일|*.xlsx;*.xlsm;*.xls;*.xlsxcr;*.xlsmcr;*.xlscr";
+      ta.s1_Filter = "엑셀 xlsx; xlsm; xls Files|*.xlsx;*.xlsm;*.xls";
+      ta.sCrit_Filter = "엑셀 정답파일 xlsxcr; xlsmcr; xlscr Files|*.xlsxcr;*.xlsmcr;*.xlscr";
+      haSubject.Add(xeSubj.excel , ta);
+    }
+    public static object LoadObject(string _s)
+    {
+      Stream stream = null;
+      try
+      {
+      stream = new FileStream(_s, FileMode.Open, FileAccess.Read, FileShare.Read);
+      }
+      catch
+      {
+        return null;
+      }
+
+      if(stream.Length < 1)
+      {
+        stream.Close();
+        return null;
+      }
+      object ob = null;
+      try
+      {
+      IFormatter f = new BinaryFormatter();
+      string st = (string) f.Deserialize(stream);
+      if(st == sVersio) ob = f.Deserialize(stream);
+      }
+      catch
+      {
+        return null;
+      }
+
+      stream.Close();
+
+      if(ob == null)File.Delete(_s);
+      return ob;
+    }
+    public static bool SaveObject(object _ob, string _s)
+    {
+
+      Stream stream = new FileStream(_s, FileMode.Create, FileAccess.Write, FileShare.None);
+      var  binaryFormatter = new BinaryFormatter();
+      binaryFormatter.Serialize(stream, sVersio);
+      binaryFormatter.Serialize(stream, _ob);
+      stream.Close();
+      return true;
+    }
+    public static int gnInt(string _s)
+    {
+      if(_s == null) return 0;
+      string s = "";
+      foreach(char c in _s) 
+      {
+        if(c < '0' || c > '9')break;
+        s+= c;
+      }
+      if(s.Length < 1) return 0;
+
+      return int.Parse(s);
+    }
+    public static TGenus kgGenus//get
+    {
+      get
+      {
+        if(haSubject == null) return null;
+        return (TGenus)haSubject[tat.xSubj];
+      }
+    }
+    public static string gsFilter(bool _bCrit)//Qaa
+    {
+
+      if(haSubject.Count < 1)return null;
+      xeSubj xe=xeSubj.mix;
+      if(!_bCrit)xe = tat.xSubj;
+      TGenus ta = (TGenus) haSubject[xe];
+      if(ta != null)  return ta.gs_Filter(_bCrit);
+
+      string sa = null;
+      foreach(TGenus taa in haSubject.Values)
+      {
+        if(sa == null) sa = taa.gs_Filter(_bCrit);
+        else sa = sa+"|" +taa.gs_Filter(_bCrit);
+        
+      }
+      return sa;
+    }
+    public static CArray gcaFillChart(Excel.ChartFillFormat _fi)
+    {
+      try
+      {
+      if(_fi.Visible != Microsoft.Office.Core.MsoTriState.msoTrue) return null;
+      }
+      catch
+      {
+        return null;
+      }
+      Microsoft.Office.Core.MsoFillType xe = _fi.Type;
+      if(xe == Microsoft.Office.Core.MsoFillType.msoFillMixed) return null;
+      CArray ca = new CArray();
+      ca.yAdd_carray(xe);
+      if(xe == Microsoft.Office.Core.MsoFillType.msoFillTextured)
+      {
+        try
+        {
+        if(_fi.PresetTexture == Microsoft.Office.Core.MsoPresetTexture.msoPresetTextureMixed )
+        {
+          ca.yAdd_carray("Texture");
+          return ca;
+        }
+        ca.yAdd_carray(_fi.PresetTexture);
+        }
+        catch
+        {
+          ca.yAdd_carray("Textured");
+        }
+        return ca;
+      }
+      if(xe == Microsoft.Office.Core.MsoFillType.msoFillGradient)
+      {
+        ca.yAdd_carray(_fi.GradientStyle);
+        ca.yAdd_carray(tatf.gColor(_fi.ForeColor.RGB));
+        ca.yAdd_carray(tatf.gColor(_fi.BackColor.RGB));
+        return ca;
+      }
+      if(xe == Microsoft.Office.Core.MsoFillType.msoFillPatterned)
+      {
+        ca.yAdd_carray(_fi.Pattern);
+        return ca;
+      }
+      ca.yAdd_carray(tatf.gColor(_fi.ForeColor.RGB));
+      return ca;
+    }
+    public static CArray gcaFillChart(PowerP.ChartFillFormat _fi)
+    {
+      CArray ca = new CArray();
+      try
+      {
+      if(_fi.Visible != Microsoft.Office.Core.MsoTriState.msoTrue) return null;
+      }
+      catch
+      {
+        return null;
+      }
+      Microsoft.Office.Core.MsoFillType xe = _fi.Type;
+      ca.yAdd_carray(xe);
+      if(xe == Microsoft.Office.Core.MsoFillType.msoFillTextured)
+      {
+        try
+        {
+        if(_fi.PresetTexture == Microsoft.Office.Core.MsoPresetTexture.msoPresetTextureMixed )
+        {
+          ca.yAdd_carray("Texture");
+          return ca;
+        }
+        ca.yAdd_carray(_fi.PresetTexture);
+        }
+        catch
+        {
+          ca.yAdd_carray("Textured");
+        }
+        return ca;
+      }
+      if(xe == Microsoft.Office.Core.MsoFillType.msoFillGradient)
+      {
+        ca.yAdd_carray(_fi.GradientStyle);
+        ca.yAdd_carray(tatf.gColor(_fi.ForeColor.RGB));
+        ca.yAdd_carray(tatf.gColor(_fi.BackColor.RGB));
+        return ca;
+      }
+      if(xe == Microsoft.Office.Core.MsoFillType.msoFillPatterned)
+      {
+        ca.yAdd_carray(_fi.Pattern);
+        return ca;
+      }
+      ca.yAdd_carray(tatf.gColor(_fi.ForeColor.RGB));
+      return ca;
+    }
+
+    public static string gString(object _ob)//Qaa
+    {
+      if(_ob == null)return null;
+      return _ob.ToString();
+    }
+  }
+  #region QFath
+  public class QFath : ArrayList
+  {
+    URule rule_qfath;
+    public QFath(URule _rule)
+    {
+    }
+
+    public void yAdd_qfath(object _ob)
+    {
+       
+    }
+
+  }
+  #endregion
+  #region QLineTabl
+  [System.Serializable]
+  public class QLineTabl : ArrayList
+  {
+    //---------------
+    public string s_lineTabl;
+    public string sName_lineta;
+    System.Collections.BitArray egg_lineTabl = new System.Collections.BitArray(16);
+    public QLineTabl(string _s)
+    {
+      sName_lineta = _s;
+    }
+    public bool kb_hasValue_lineTa{
+      get{return egg_lineTabl[0];}
+      set{egg_lineTabl[0] = value;}}
+    public bool kb_hasNullValue{
+      get{return egg_lineTabl[1];}
+      set{egg_lineTabl[1] = value;}}
+    public bool kb_Vert_lineTa{
+      get{return egg_lineTabl[2];}
+      set{egg_lineTabl[2] = value;}}   
+
+    public void yAdd_lineTa(object _ob)
+    {
+      if(_ob == null ) kb_hasNullValue = true;
+      else kb_hasValue_lineTa = true;
+      Add(_ob);
+    }
+    public void s0_lineTalb()
+    {
+      if(!kb_hasValue_lineTa) return;
+      if(kb_hasNullValue)
+      {
+        object ob = null;
+        CArray ca = new CArray();
+        int n=0;
+        foreach(object o in this)
+        {
+          n++;
+          if(o == null) continue;
+          if(ob == null) ob = o;
+          if(object.Equals(ob, o)) ca.yAdd_carray(n);
+        }
+        s_lineTabl = ob.ToString()+"-"+ca.ToString();
+      }
+      else s_lineTabl = this[0].ToString();
+
+      s_lineTabl = sName_lineta +":"+s_lineTabl;
+    }
+    public override string ToString()
+    {
+      return s_lineTabl;
+    }
+
+  }
+  #endregion
+}//namespace
