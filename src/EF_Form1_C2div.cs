@@ -12,7 +12,7 @@ using System.Collections;
 
 namespace WELTERIX
 {
-using Scri = Microsoft.Office.Interop.Excel;
+using Excel = Microsoft.Office.Interop.Excel;
     [Serializable]
     public class TDiviRoot : TDivi
 	{
@@ -1105,16 +1105,16 @@ using Scri = Microsoft.Office.Interop.Excel;
 			{
 				nRowCurr_repo++;
 				string codi = "A" + nRowCurr_repo;
-				Scri.Range scel = x_ws.Range[codi];
+				Excel.Range scel = x_ws.Range[codi];
 				string sTota = string.Format("점수 ({0:D}/{1:D})", _div.nQuot1_divi, _div.nQuot_divi);
 				scel.Value2 = sTota;
 			}
 
 		}
 
-		public void MakeHeadRome(Scri._Worksheet _ws)
+		public void MakeHeadRome(Excel._Worksheet _ws)
 		{
-			Scri.Range cel = _ws.Range["A1"];
+			Excel.Range cel = _ws.Range["A1"];
 			cel.Value2 = "구분1";
 			cel.ColumnWidth.ToString();
 

@@ -8,7 +8,7 @@ using WELTERIX.Powe;
 
 namespace WELTERIX
 {
-using Scri = Microsoft.Office.Interop.PowerPoint;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 		/// <summary>
@@ -41,7 +41,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			public object softEdge;
 
 
-			public void drinDiat( Scri.Shape _sh )
+			public void drinDiat( PowerPoint.Shape _sh )
 			{
 				drink( _sh );
 
@@ -69,7 +69,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			}
 
 
-			public void drink( Scri.Shape _sh )
+			public void drink( PowerPoint.Shape _sh )
 			{
 
 				type  =  Qa.gsTypeShape( _sh );
@@ -143,9 +143,9 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 				// several actions are set, the last one wins.
 				if( autoType.StartsWith( "실행" ) )
 				{
-					foreach( Scri.ActionSetting ac in _sh.ActionSettings )
+					foreach( PowerPoint.ActionSetting ac in _sh.ActionSettings )
 					{
-						if( ac.Action != Scri.PpActionType.ppActionNone )
+						if( ac.Action != PowerPoint.PpActionType.ppActionNone )
 						{
 							action  =  tatf.gsEnum( ac.Action );
 						}

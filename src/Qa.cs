@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace WELTERIX
 {
-using Scri = Microsoft.Office.Interop.PowerPoint;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 
@@ -33,7 +33,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// Auto shapes report their AutoShapeType and placeholders report their placeholder
 			/// type, so two rectangles or two titles compare equal whatever their slide type.
 			/// </summary>
-			public static string gsTypeShape( Scri.Shape _sh )
+			public static string gsTypeShape( PowerPoint.Shape _sh )
 			{
 				Mso.MsoShapeType xType  =  _sh.Type;
 				if( xType == Mso.MsoShapeType.msoAutoShape )
@@ -54,7 +54,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// rectangles that hold text, become "글상자". Every other shape falls back to
 			/// gsTypeShape.
 			/// </summary>
-			public static string gsAutoType( Scri.Shape _sh )
+			public static string gsAutoType( PowerPoint.Shape _sh )
 			{
 				Mso.MsoShapeType xType  =  _sh.Type;
 				// Read for every shape type, not only for auto shapes.
@@ -107,18 +107,18 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// Returns "masterText" for text placeholders, "pictu" for picture content, or null for
 			/// everything else.
 			/// </summary>
-			public static string gsKindShape( Scri.Shape sh )
+			public static string gsKindShape( PowerPoint.Shape sh )
 			{
 				int nType  =  0;
 				Microsoft.Office.Core.MsoShapeType xType  =  sh.Type;
 				if( xType == Mso.MsoShapeType.msoPlaceholder )
 				{
-					Scri.PpPlaceholderType pla  =  sh.PlaceholderFormat.Type;
-					if( pla == Scri.PpPlaceholderType.ppPlaceholderBody )
+					PowerPoint.PpPlaceholderType pla  =  sh.PlaceholderFormat.Type;
+					if( pla == PowerPoint.PpPlaceholderType.ppPlaceholderBody )
 					{
 						nType  =  1;
 					}
-					else if( pla == Scri.PpPlaceholderType.ppPlaceholderObject )
+					else if( pla == PowerPoint.PpPlaceholderType.ppPlaceholderObject )
 					{
 						// An object placeholder counts as text only when it holds text; when empty
 						// it is grouped with pictures.
@@ -157,7 +157,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// <summary>
 			/// Width and height are converted from points by tatf.gnMeter before they are stored.
 			/// </summary>
-			public static TSize gSizeShape( Scri.Shape _sh )
+			public static TSize gSizeShape( PowerPoint.Shape _sh )
 			{
 				TSize si  =  new TSize( 0 );
 
@@ -174,13 +174,13 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// Returns null when the frame has no text, when no range is found, or when the range
 			/// text cannot be read or is empty.
 			/// </summary>
-			public static Scri.TextRange gRangePure( Scri.Shape _sh )
+			public static PowerPoint.TextRange gRangePure( PowerPoint.Shape _sh )
 			{
 				if( _sh.TextFrame.HasText != Mso.MsoTriState.msoTrue )
 				{
 					return  null;
 				}
-				Scri.TextRange tera  =  gRangePure0( _sh.TextFrame.TextRange, true );
+				PowerPoint.TextRange tera  =  gRangePure0( _sh.TextFrame.TextRange, true );
 				if( tera == null )
 				{
 					return  null;
@@ -214,7 +214,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// whose gnTypeChar class is 10 or lower, or character 0 when no such character exists.
 			/// _bGhost is not used.
 			/// </summary>
-			public static Scri.TextRange gRangePure0( Scri.TextRange _ra, bool _bGhost )
+			public static PowerPoint.TextRange gRangePure0( PowerPoint.TextRange _ra, bool _bGhost )
 			{
 				int i  =  -1;
 				string s  =  null;
@@ -255,7 +255,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// <summary>
 			/// The Characters result is discarded and the method always returns null.
 			/// </summary>
-			public static Scri.TextRange gRangePure1( Scri.TextRange _ra )
+			public static PowerPoint.TextRange gRangePure1( PowerPoint.TextRange _ra )
 			{	
 				string s  =  _ra.Text;
 				for( int i = s.Length - 1; i >= 0 ; i -- )
@@ -274,7 +274,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// Font.Name is null when the chosen range mixes fonts, and "혼합" is returned in that
 			/// case.
 			/// </summary>
-			public static string gsFontName( Scri.TextRange _ra )
+			public static string gsFontName( PowerPoint.TextRange _ra )
 			{
 				_ra  =  gRangePure0( _ra, false );
 				string s  =  _ra.Font.Name;
@@ -287,14 +287,14 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			
 
 
-			public static object goFontSize( Scri.TextRange _ra )
+			public static object goFontSize( PowerPoint.TextRange _ra )
 			{				
 				_ra  =  gRangePure0( _ra, false );
 				return  _ra.Font.Size;
 			}
 
 			
-			public static CArray gCarFontEffec( Scri.TextRange _ra, bool _proliferate )
+			public static CArray gCarFontEffec( PowerPoint.TextRange _ra, bool _proliferate )
 			{
 				_ra  =  gRangePure0( _ra, false );
 				return  gCarFontEffec( _ra.Font, _proliferate );
@@ -305,7 +305,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// Shadow is read inside try because it can throw on some fonts. Bold counts as set for
 			/// any value other than msoFalse, so a mixed value also adds "진하게".
 			/// </summary>
-			public static CArray gCarFontEffec( Scri.Font _font, bool _proliferate )
+			public static CArray gCarFontEffec( PowerPoint.Font _font, bool _proliferate )
 			{
 				CArray car  =  new CArray( true );
 				car.kb_proliferate  =  _proliferate;
@@ -340,7 +340,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// Chart font properties can throw, so each one is read in its own try block; one
 			/// failure does not stop the others.
 			/// </summary>
-			public static CArray gCarFontEffec( Scri.ChartFont _font, bool _proliferate )
+			public static CArray gCarFontEffec( PowerPoint.ChartFont _font, bool _proliferate )
 			{
 				CArray car  =  new CArray( true );
 				car.kb_proliferate  =  _proliferate;
@@ -448,7 +448,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 
 			// WordArt 효과
 
-			public static CArray gCarFontEffec( Scri.TextEffectFormat _effe )
+			public static CArray gCarFontEffec( PowerPoint.TextEffectFormat _effe )
 			{
 				CArray car  =  new CArray( true );
 
@@ -475,7 +475,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			// WordArt Font
 
 
-			public static void sDiviFontEffect( TDivi _di, Scri.TextEffectFormat _effe )
+			public static void sDiviFontEffect( TDivi _di, PowerPoint.TextEffectFormat _effe )
 			{				
 				// If FontName cannot be read, the method stops here, leaving only the empty name
 				// entry and no size or effect entries.
@@ -502,7 +502,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 
 
 
-			public static void sDiviFont( TDivi _di, Scri.Font _font )
+			public static void sDiviFont( TDivi _di, PowerPoint.Font _font )
 			{	
 				_di.ggmDaug( 0, "이름" ).ko_divi  =  _font.Name;
 				_di.ggmDaug( 1, "크기" ).ko_divi  =  _font.Size;
@@ -522,7 +522,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// Produces "name, size, " followed by the effects list when it has any; the trailing
 			/// separator is always there.
 			/// </summary>
-			public static string gsFont( Scri.Font _font )
+			public static string gsFont( PowerPoint.Font _font )
 			{
 				string s  =  _font.Name + ", " + _font.Size.ToString() + ", ";
 				CArray car  =  gCarFontEffec( _font, false );
@@ -534,7 +534,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			}
 
 
-			public static void sDiviFont( TDivi _di, Scri.ChartFont _font )
+			public static void sDiviFont( TDivi _di, PowerPoint.ChartFont _font )
 			{	
 				TDivi div  =  _di.ggmDaug( 0, "이름" );
 				div.NewCarra(true, false);
@@ -574,22 +574,22 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			}
 			
 
-			public static void sDiviFont( TDivi _di, Scri.TextRange _tera )
+			public static void sDiviFont( TDivi _di, PowerPoint.TextRange _tera )
 			{
 				_tera  =  gRangePure0( _tera, false );
-				Scri.Font _font  =  _tera.Font;
+				PowerPoint.Font _font  =  _tera.Font;
 				sDiviFont( _di, _font );
 			}
 			
 
-			public static string gsFont( Scri.TextRange _tera )
+			public static string gsFont( PowerPoint.TextRange _tera )
 			{
 				_tera  =  gRangePure0( _tera, false );
 				return  gsFont( _tera.Font );
 			}
 
 
-			public static object goSpaceWithin( Scri.TextRange _ra )
+			public static object goSpaceWithin( PowerPoint.TextRange _ra )
 			{
 				_ra  =  gRangePure0( _ra, false );
 				// A negative SpaceWithin is reported as "혼합".
@@ -607,7 +607,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// Returns null for an invisible line, or when reading its visibility throws. Otherwise
 			/// it returns dash style, color and weight, in that order.
 			/// </summary>
-			public static CArray gcaLine( Scri.Shape _sh )
+			public static CArray gcaLine( PowerPoint.Shape _sh )
 			{
 				try
 				{
@@ -630,14 +630,14 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			
 
 
-			public static CArray gcaFill( Scri.Shape _sh )
+			public static CArray gcaFill( PowerPoint.Shape _sh )
 			{
-				Scri.FillFormat _fi  =  _sh.Fill;
+				PowerPoint.FillFormat _fi  =  _sh.Fill;
 				return  gcaFill( _sh, _fi, true );
 			}
 			
 
-			public static CArray gcaFill( Scri.FillFormat _fi )
+			public static CArray gcaFill( PowerPoint.FillFormat _fi )
 			{
 				return  gcaFill( null, _fi, true );
 			}
@@ -647,7 +647,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// _bColo false leaves colors out of solid and gradient fills. A solid white fill
 			/// yields an empty list, which is not the same as null for an invisible fill.
 			/// </summary>
-			public static CArray gcaFill( Scri.Shape _sh, Scri.FillFormat _fi, bool _bColo )
+			public static CArray gcaFill( PowerPoint.Shape _sh, PowerPoint.FillFormat _fi, bool _bColo )
 			{
 				if( _fi.Visible != Mso.MsoTriState.msoTrue )
 				{
@@ -734,7 +734,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// Unlike gcaFill, a solid white chart fill returns null, the same result as an
 			/// invisible fill.
 			/// </summary>
-			public static object gFillChart( Scri.ChartFillFormat _fi )
+			public static object gFillChart( PowerPoint.ChartFillFormat _fi )
 			{
 				if( _fi.Visible != Mso.MsoTriState.msoTrue )
 				{
@@ -789,7 +789,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			// Shape is Word Art
 
 
-			public static bool gbWordArt( Scri.Shape _sh )
+			public static bool gbWordArt( PowerPoint.Shape _sh )
 			{
 				// Any preset text effect other than mixed, or a PresetShape that can be read,
 				// marks the shape as WordArt; a throw falls through to the checks on type and
@@ -845,7 +845,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 
 
 
-			public static object goShadowFormat( Scri.ShadowFormat _shad )
+			public static object goShadowFormat( PowerPoint.ShadowFormat _shad )
 			{
 				if( _shad.Visible != Mso.MsoTriState.msoTrue )
 				{
@@ -858,7 +858,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 
 			// Shape.TextFrame
 
-			public static string gsText( Scri.TextFrame _fr )
+			public static string gsText( PowerPoint.TextFrame _fr )
 			{				
 				// Text is trimmed, and text that is empty after trimming gives null.
 				if( _fr.HasText != Mso.MsoTriState.msoTrue )
@@ -884,7 +884,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			}
 
 
-			public static object goThreeDFormat( Scri.ThreeDFormat _th )
+			public static object goThreeDFormat( PowerPoint.ThreeDFormat _th )
 			{
 				try
 				{
@@ -903,17 +903,17 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 					
 			
 
-			public static string gsActionSetting( Scri.ActionSetting _ac )
+			public static string gsActionSetting( PowerPoint.ActionSetting _ac )
 			{
 				// A run-program action is reduced to its lowercased file name without a folder or
 				// ".exe", so the same program matches whatever its install path.
-				if( _ac.Action == Scri.PpActionType.ppActionNone )
+				if( _ac.Action == PowerPoint.PpActionType.ppActionNone )
 				{
 					return  null;
 				}
 
 				string s  =  _ac.Action.ToString();
-				if( _ac.Action == Scri.PpActionType.ppActionRunProgram )
+				if( _ac.Action == PowerPoint.PpActionType.ppActionRunProgram )
 				{
 					string sNaFil  =  _ac.Run;
 					int i  =  sNaFil.LastIndexOf('\\');
@@ -984,20 +984,20 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			// Title
 
 
-			public static bool gbPlaceholderTitle( Scri.Shape _sh )
+			public static bool gbPlaceholderTitle( PowerPoint.Shape _sh )
 			{
 				if( _sh.Type != Mso.MsoShapeType.msoPlaceholder )
 				{
 					return  false;
 				}
 
-				if( _sh.PlaceholderFormat.Type == Scri.PpPlaceholderType.ppPlaceholderTitle )
+				if( _sh.PlaceholderFormat.Type == PowerPoint.PpPlaceholderType.ppPlaceholderTitle )
 				{
 					return  true;
 				}
 				
 				// Slide number placeholders are grouped with titles here.
-				if( _sh.PlaceholderFormat.Type == Scri.PpPlaceholderType.ppPlaceholderSlideNumber )
+				if( _sh.PlaceholderFormat.Type == PowerPoint.PpPlaceholderType.ppPlaceholderSlideNumber )
 				{
 					return  true;
 				}
@@ -1006,7 +1006,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			}
 
 
-			public static bool bPlaceholder( Scri.Shape _sh )
+			public static bool bPlaceholder( PowerPoint.Shape _sh )
 			{
 				return  _sh.Type == Mso.MsoShapeType.msoPlaceholder;
 			}

@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using PowerP = Microsoft.Office.Interop.PowerPoint;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 namespace WELTERIX
 {
@@ -46,7 +46,7 @@ namespace WELTERIX
       return s;
     }
     
-    public static string gsFont(PowerP.Font _font)
+    public static string gsFont(PowerPoint.Font _font)
     {
       string s = _font.Name + ", "+_font.Size;
       try
@@ -61,7 +61,7 @@ namespace WELTERIX
       }
       return s;
     }
-    public static string gsFont(PowerP.TextRange _ra)
+    public static string gsFont(PowerPoint.TextRange _ra)
     {
       _ra = WELTERIX.Powe.Qa.gRangePure0(_ra, false);
       return gsFont(_ra.Font);
@@ -292,7 +292,7 @@ namespace WELTERIX
       ca.yAdd_carray(tatf.gColor(_fi.ForeColor.RGB));
       return ca;
     }
-    public static CArray gcaFillChart(PowerP.ChartFillFormat _fi)
+    public static CArray gcaFillChart(PowerPoint.ChartFillFormat _fi)
     {
       CArray ca = new CArray();
       try

@@ -3,7 +3,7 @@ using Mso  = Microsoft.Office.Core;
 
 namespace WELTERIX
 {
-using Scri = Microsoft.Office.Interop.PowerPoint;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 

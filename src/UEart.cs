@@ -9,14 +9,14 @@ using WELTERIX.Powe;
 
 namespace WELTERIX
 {
-using Scri = Microsoft.Office.Interop.PowerPoint;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 		
 
 		public class UEart : WELTERIX.UEart
 		{
-			public Scri.Application x_appl;
+			public PowerPoint.Application x_appl;
 
 			public UEart()
 			{
@@ -29,7 +29,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 				{
 					// Creates PowerPoint. Any failure is taken to mean PowerPoint is not
 					// installed, and the application exits.
-					x_appl  =  new Scri.Application();
+					x_appl  =  new PowerPoint.Application();
 				}
 				catch
 				{

@@ -3,13 +3,13 @@ using Mso   =  Microsoft.Office.Core;
 
 namespace WELTERIX
 {
-using Scri  =  Microsoft.Office.Interop.PowerPoint;
+using PowerPoint  =  Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 
 		public class UOffice : WELTERIX.UOffice
 		{
-			public Scri.Presentation x_presen;
+			public PowerPoint.Presentation x_presen;
 
 
 			/// <summary>

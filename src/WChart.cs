@@ -9,8 +9,8 @@ using System.Collections;
 using WELTERIX.Exce;
 using WELTERIX.Powe;
 
-using COMExce = Microsoft.Office.Interop.Excel;
-using COMApow = Microsoft.Office.Interop.PowerPoint;
+using Excel = Microsoft.Office.Interop.Excel;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 
 namespace WELTERIX
@@ -165,9 +165,9 @@ namespace WELTERIX
 		}
 
 
-		public bool eat_legend(COMExce._Chart _ch, WChart _vch)
+		public bool eat_legend(Excel._Chart _ch, WChart _vch)
 		{
-			COMExce.Legend legend;
+			Excel.Legend legend;
 			try
 			{
 				legend = _ch.Legend;
@@ -188,9 +188,9 @@ namespace WELTERIX
 			return false;
 
 		}
-		public bool karma(COMApow.Chart _ch, WChart _vch)
+		public bool karma(PowerPoint.Chart _ch, WChart _vch)
 		{
-			COMApow.Legend legend;
+			PowerPoint.Legend legend;
 			try
 			{
 				legend = _ch.Legend;
@@ -239,7 +239,7 @@ namespace WELTERIX
 		public AxisValu axisValue, axis2valu;
 		public ZAxis axisCategory;
 
-		public virtual void _karma(COMApow.Chart _ch)
+		public virtual void _karma(PowerPoint.Chart _ch)
 		{
 			// Chart size is read first because the legend reader divides by it.
 			fHeigh_chart = _ch.ChartArea.Height;
@@ -248,22 +248,22 @@ namespace WELTERIX
 				legend.kb_failEat = true;
 			axisCategory = new ZAxis();
 			axisCategory._karma(_ch, 
-				COMApow.XlAxisType.xlCategory, 
-				COMApow.XlAxisGroup.xlPrimary);
+				PowerPoint.XlAxisType.xlCategory, 
+				PowerPoint.XlAxisGroup.xlPrimary);
 			if (axisCategory.kb_failEat)
 				axisCategory = null;
 
 			axisValue = new AxisValu();
 			axisValue._karma(_ch, 
-				COMApow.XlAxisType.xlValue,
-				COMApow.XlAxisGroup.xlPrimary);
+				PowerPoint.XlAxisType.xlValue,
+				PowerPoint.XlAxisGroup.xlPrimary);
 			if (axisValue.kb_failEat)
 				axisValue = null;
 
 			qserie.eat_zserie(_ch);
 		}
 
-		public virtual void _karma(COMExce._Chart _ch)
+		public virtual void _karma(Excel._Chart _ch)
 		{
 			try
 			{
@@ -273,28 +273,28 @@ namespace WELTERIX
 					legend.kb_failEat = true;
 				// The result is not kept; if this throws, the catch skips all axis reads below and
 				// leaves them unset, while series are still read.
-				_ch.Axes(COMExce.XlAxisType.xlCategory, 
-					COMExce.XlAxisGroup.xlPrimary);
+				_ch.Axes(Excel.XlAxisType.xlCategory, 
+					Excel.XlAxisGroup.xlPrimary);
 
 				axisValue = new AxisValu();
 				axisValue._karma(_ch, 
-					COMExce.XlAxisType.xlValue,
-					COMExce.XlAxisGroup.xlPrimary);
+					Excel.XlAxisType.xlValue,
+					Excel.XlAxisGroup.xlPrimary);
 				// A failed axis is set to null so it is treated as absent.
 				if (axisValue.kb_failEat)
 					axisValue = null;
 
 				axis2valu = new AxisValu();
 				axis2valu._karma(_ch,
-					COMExce.XlAxisType.xlValue,
-					COMExce.XlAxisGroup.xlSecondary);
+					Excel.XlAxisType.xlValue,
+					Excel.XlAxisGroup.xlSecondary);
 				if (axis2valu.kb_failEat)
 					axis2valu = null;
 
 				axisCategory = new ZAxis();
 				axisCategory._karma(_ch,
-					COMExce.XlAxisType.xlCategory,
-					COMExce.XlAxisGroup.xlPrimary);
+					Excel.XlAxisType.xlCategory,
+					Excel.XlAxisGroup.xlPrimary);
 				if (axisCategory.kb_failEat)
 					axisCategory = null;
 			}
@@ -331,7 +331,7 @@ namespace WELTERIX
 		public Object oType_wserie;
 
 
-		public bool eat_wserie(COMExce.Series se, QSeries _zse)
+		public bool eat_wserie(Excel.Series se, QSeries _zse)
 		{
 			// Line chart types skip fill reading and record only border weights.
 			oType_wserie = se.ChartType;
@@ -345,7 +345,7 @@ namespace WELTERIX
 			{
 				string ss = se.Formula;
 				sName_wserie = ss;
-				if (se.MarkerStyle != COMExce.XlMarkerStyle.xlMarkerStyleNone)
+				if (se.MarkerStyle != Excel.XlMarkerStyle.xlMarkerStyleNone)
 				{
 					sMarker = se.MarkerStyle.ToString() + ":" + se.MarkerSize.ToString();
 				}
@@ -365,10 +365,10 @@ namespace WELTERIX
 			// Office arrays and Points are 1-based, so indices run from 1 to Length.
 			for (cr = 1; cr <= nn; cr++)
 			{
-				COMExce.Point pe = null;
+				Excel.Point pe = null;
 				try
 				{
-					pe = (COMExce.Point)se.Points(cr);
+					pe = (Excel.Point)se.Points(cr);
 				}
 				catch {
 					// A point that cannot be fetched ends the loop; the points read so far are
@@ -422,7 +422,7 @@ namespace WELTERIX
 			return true;
 		}
 
-		public bool eat_wserie(COMApow.Series se, QSeries _zse)
+		public bool eat_wserie(PowerPoint.Series se, QSeries _zse)
 		{
 			oType_wserie = se.ChartType;
 			if (oType_wserie.ToString().Contains("Line"))
@@ -439,7 +439,7 @@ namespace WELTERIX
 			int nn = array_wserie.Length;
 			for (cr = 1; cr <= nn; cr++)
 			{
-				COMApow.Point pe = (COMApow.Point)se.Points(cr);
+				PowerPoint.Point pe = (PowerPoint.Point)se.Points(cr);
 				string s = null;
 				s = array_wserie.GetValue(cr).ToString();
 
@@ -488,15 +488,15 @@ namespace WELTERIX
 		public string sTitle_axis;
 
 
-		public void _karma(COMExce._Chart _ch, 
-			COMExce.XlAxisType _eType,  COMExce.XlAxisGroup _eGroup)
+		public void _karma(Excel._Chart _ch, 
+			Excel.XlAxisType _eType,  Excel.XlAxisGroup _eGroup)
 		{
-			COMExce.Axis axi;
+			Excel.Axis axi;
 			try
 			{
 				// Fails, and sets kb_failEat, when the chart has no axis of this type in this
 				// group.
-				axi = ((COMExce.Axes)_ch.Axes(System.Reflection.Missing.Value,
+				axi = ((Excel.Axes)_ch.Axes(System.Reflection.Missing.Value,
 					_eGroup))
 					.Item(_eType, _eGroup);
 			}
@@ -512,13 +512,13 @@ namespace WELTERIX
 			}
 
 		}
-		public virtual void _karma(COMApow.Chart _ch,
-			COMApow.XlAxisType _eType, COMApow.XlAxisGroup _eGroup)
+		public virtual void _karma(PowerPoint.Chart _ch,
+			PowerPoint.XlAxisType _eType, PowerPoint.XlAxisGroup _eGroup)
 		{
-			COMApow.Axis axi = null;
+			PowerPoint.Axis axi = null;
 			try
 			{
-				axi = ((COMApow.Axes)_ch.Axes(System.Reflection.Missing.Value,
+				axi = ((PowerPoint.Axes)_ch.Axes(System.Reflection.Missing.Value,
 					_eGroup)).Item(_eType, _eGroup);
 			}
 			catch
@@ -533,7 +533,7 @@ namespace WELTERIX
 			}
 		}
 
-		public virtual bool karma(COMExce.Axis _axi)
+		public virtual bool karma(Excel.Axis _axi)
 		{
 			try
 			{
@@ -550,7 +550,7 @@ namespace WELTERIX
 			}
 			return false;
 		}
-		public virtual bool karma(COMApow.Axis _axi)
+		public virtual bool karma(PowerPoint.Axis _axi)
 		{
 			try
 			{
@@ -594,7 +594,7 @@ namespace WELTERIX
 		public bool bReversePlotOrder;
 		public bool MajorUnitIsAuto;
 
-		public override bool karma(COMExce.Axis _axi)
+		public override bool karma(Excel.Axis _axi)
 		{
 			// The numeric fields are read only if the base title, font and gridline read succeeds.
 			if (base.karma(_axi))
@@ -621,7 +621,7 @@ namespace WELTERIX
 			}
 			return false;
 		}
-		public override bool karma(COMApow.Axis _axi)
+		public override bool karma(PowerPoint.Axis _axi)
 		{
 			if (base.karma(_axi))
 				return true;
@@ -683,9 +683,9 @@ namespace WELTERIX
 		}
 		public virtual WSeries NewWSerie() { return new WSeries(); }
 
-		public void eat_zserie(COMExce._Chart _ch)
+		public void eat_zserie(Excel._Chart _ch)
 		{
-			foreach (COMExce.Series se in (COMExce.SeriesCollection)_ch.SeriesCollection(System.Reflection.Missing.Value))
+			foreach (Excel.Series se in (Excel.SeriesCollection)_ch.SeriesCollection(System.Reflection.Missing.Value))
 			{
 				WSeries gser = NewWSerie();
 				// A series that fails to read is skipped and the loop goes on.
@@ -695,15 +695,15 @@ namespace WELTERIX
 			usAreaData();
 		}
 
-		public void eat_zserie(COMApow.Chart _ch)
+		public void eat_zserie(PowerPoint.Chart _ch)
 		{
-			COMApow.SeriesCollection scc = (COMApow.SeriesCollection)_ch.SeriesCollection(
+			PowerPoint.SeriesCollection scc = (PowerPoint.SeriesCollection)_ch.SeriesCollection(
 				System.Reflection.Missing.Value);
 			int cr;
 			int nn = scc.Count;
 			for (cr = 1; cr <= nn; cr++)
 			{
-				COMApow.Series se = (COMApow.Series)scc.Item(cr);
+				PowerPoint.Series se = (PowerPoint.Series)scc.Item(cr);
 				WSeries gser = NewWSerie();
 				// Unlike the Excel reader, the first failed series stops reading the rest.
 				if (!gser.eat_wserie(se, this))

@@ -4,7 +4,7 @@ using System.Collections;
 using System.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
 using stan = WELTERIX.VLand;
-using sui = System.Reflection.Missing;
+using Missing = System.Reflection.Missing;
 
 namespace WELTERIX.Exce
 {
@@ -19,7 +19,7 @@ namespace WELTERIX.Exce
         public virtual VChart NewChart() {
             return new VChart();}
         private void EatChart(Excel._Worksheet ws, VLand _lac) {
-            foreach (Excel.ChartObject chart in (Excel.ChartObjects)ws.ChartObjects(sui.Value)) {
+            foreach (Excel.ChartObject chart in (Excel.ChartObjects)ws.ChartObjects(Missing.Value)) {
                 chart_land = NewChart();
                 chart_land.oxShape_chart = chart;
                 // The search stops at the first chart eat_chart accepts. A rejected candidate is
@@ -123,7 +123,7 @@ namespace WELTERIX.Exce
                     div = bob.ggDivi(3, 1, "시나리오 작성");
                     div.knQuota = 15;
                     div.eAbnor = TDivi.eAbnorma.text;
-                    div.ko_divi = VScenario.gsScenario((Excel.Scenarios)ws.Scenarios(sui.Value));
+                    div.ko_divi = VScenario.gsScenario((Excel.Scenarios)ws.Scenarios(Missing.Value));
                     continue;
                 }
                 if (name_sheet.Contains("데") && !bob.gbEatedDivi(2, 3)) {
@@ -163,7 +163,7 @@ namespace WELTERIX.Exce
                 }
                 if (!bob.gbEatedDivi(2, 2, 0)) {
                     // 피벗 테이블이 있으면
-                    Excel.PivotTables pivots = (Excel.PivotTables)ws.PivotTables(sui.Value);
+                    Excel.PivotTables pivots = (Excel.PivotTables)ws.PivotTables(Missing.Value);
                     // The first sheet holding a pivot table sets the pivot task and the sheet-name
                     // answer.
                     if (pivots.Count > 0) {
@@ -366,7 +366,7 @@ namespace WELTERIX.Exce
             if (chart_land == null) {
                 // WorkSheet 배열 차트
                 foreach (Excel._Worksheet ws in kOffice.x_workb.Worksheets) {
-                    foreach (Excel.ChartObject chart in (Excel.ChartObjects)ws.ChartObjects(sui.Value)) {
+                    foreach (Excel.ChartObject chart in (Excel.ChartObjects)ws.ChartObjects(Missing.Value)) {
                         chart_land = NewChart();
                         chart_land.eatLeader_chart(chart.Chart, ws.Name, ws, vLandLeader);
                         // Only the first embedded chart of the first worksheet that has one is

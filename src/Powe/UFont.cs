@@ -2,7 +2,7 @@ using System;
 
 namespace WELTERIX
 {
-using Scri = Microsoft.Office.Interop.PowerPoint;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 	namespace Powe
 	{
@@ -14,7 +14,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 			/// A null range adds nothing, so these lists may hold fewer entries than the number of
 			/// ranges.
 			/// </summary>
-			public void eat_font( Scri.TextRange _tera )
+			public void eat_font( PowerPoint.TextRange _tera )
 			{
 				if( _tera == null )
 				{
@@ -24,7 +24,7 @@ using Scri = Microsoft.Office.Interop.PowerPoint;
 				// Adds one value to each of the name, size, effect and color lists, all read from
 				// one character of the range.
 				_tera  =  Qa.gRangePure0( _tera, true );
-				Scri.Font _font  =  _tera.Font;
+				PowerPoint.Font _font  =  _tera.Font;
 
 				caName_font.yAdd_carray( _font.Name );
 				caSize_font.yAdd_carray( _font.Size );

@@ -7,7 +7,7 @@ using WELTERIX;
 
 namespace WELTERIX
 {
-using Scri = Microsoft.Office.Interop.PowerPoint;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 	namespace Powe
 	{
 		public class UPlant :  WELTERIX.UPlant
