@@ -21,10 +21,11 @@ namespace WELTERIX.Tests
             Assert.Equal(29, wrong.nQuot1_divi);
             Assert.False(Find(root, "용지 설정 및 여백 설정").kb_wrong_divi);
             Assert.False(Find(root, "각주 작성").kb_wrong_divi);   // the same footnote, in 돋움 9
+            Assert.Equal(2, Find(root, "각주 작성", "유형").nQuot_divi);   // the numbering type, beside 글자서식/유형
             Assert.True(Find(root, "셀 내부 지정", "글자색").kb_wrong_divi);   // the shaded header's text is red, not black
             // The search answers need URLs and captures, which the sample has not: 20 points; the
             // red header costs the 6 of 셀 내부 지정.
-            Assert.Equal("205/232", root.ksTotal0);
+            Assert.Equal("207/234", root.ksTotal0);
         }
 
         [Fact]

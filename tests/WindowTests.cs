@@ -10,7 +10,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace WELTERIX.Tests
 {
-    // The main window as a user drives it, on the Word e-Test samples (183/207: the body's font size
+    // The main window as a user drives it, on the Word e-Test samples (185/209: the body's font size
     // is wrong, and no web search is given). ShowDialog and MessageBox.Show block under Xvfb, so the
     // dialogs a click opens are answered by Dialogs from a timer on the UI thread.
     public class WindowTests
@@ -86,7 +86,7 @@ namespace WELTERIX.Tests
                 title.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal(root.ram_divi.Cast<TDivi>().Select(d => d.gs_divi),
                 f.panel1.Controls.OfType<Button>().Select(b => b.Text));
-            Assert.Equal("0/207", f.labelTotal.Text);
+            Assert.Equal("0/209", f.labelTotal.Text);
             // Grading a candidate replaces the pillars; the old ones are let go, not kept hidden.
             var before = f.panel1.Controls.Cast<Control>().ToList();
             Click(f.ButtOpenStud, Pick(Behind.Data("Word/etest_cand.docx")));
@@ -98,7 +98,7 @@ namespace WELTERIX.Tests
         public void CandidateShowsScoresAndWrongOnly()
         {
             var f = Graded();
-            Assert.Equal("183/207", f.labelTotal.Text);
+            Assert.Equal("185/209", f.labelTotal.Text);
             var size = Row(f, "글자크기");
             Assert.Equal("n", size.Cells[f.gridPess.ColuQuotaTake.Index].Value);
             Assert.Equal("11", size.Cells[f.gridPess.ColuAnswStud.Index].Value);
@@ -119,7 +119,7 @@ namespace WELTERIX.Tests
             g.EditingControl.Text = "y";
             g.EndEdit();
             Assert.Equal((short)4, size.mm_rowPess.Cells[g.ColuQuotaTake.Index].Value);   // all of its font is right now
-            Assert.Equal("187/207", f.labelTotal.Text);
+            Assert.Equal("189/209", f.labelTotal.Text);
         }
 
         [Fact]
@@ -139,7 +139,7 @@ namespace WELTERIX.Tests
             var items = Below(tat.r_E.kLanu.kRooc_Root.divi0_Land).ToList();   // one row each from row 2 on
             int row = items.FindIndex(d => d.s0_divi == "글자크기" && d.kb_wrong_divi) + 2;
             Assert.Equal(new object[] { "2-글자크기", "y", "n", 10.0, 11.0 }, "DHIJK".Select(c => at(c.ToString() + row)));
-            Assert.Equal("점수 (183/207)", at("A" + (items.Count + 2)));
+            Assert.Equal("점수 (185/209)", at("A" + (items.Count + 2)));
         }
 
         [Fact]

@@ -21,7 +21,7 @@ namespace WELTERIX.Tests
             Assert.IsType<Wordd.VLand>(tat.r_E.kLanu);
             Assert.Equal("문서작성", Find(root, "표제목 작성", "제목 입력").kobYolk1);  // WordArt read from the flat XML; the candidate's is on two lines
             Wrong(Find(root, "본문 내용 입력", "글자서식"));
-            Assert.Equal(207 - 20 - 4, root.nQuot1_divi);
+            Assert.Equal(209 - 20 - 4, root.nQuot1_divi);
         }
 
         [Fact]
@@ -42,7 +42,7 @@ namespace WELTERIX.Tests
             Wrong(Find(root, "표1 작성", "표 전체 글자서식"));
             Assert.Equal("Double", Find(root, "표1 작성", "테두리 선")?.kobYolk1);   // the Borders collection's own attribute
             Assert.False(Find(root, "각주 작성").kb_wrong_divi);   // the same footnote, in 돋움 9
-            Assert.Equal(221 - 20 - 4, root.nQuot1_divi);
+            Assert.Equal(223 - 20 - 4, root.nQuot1_divi);
         }
 
         [Fact]
@@ -52,7 +52,7 @@ namespace WELTERIX.Tests
             Assert.IsType<Jung.VLand>(tat.r_E.kLanu);
             Assert.True(Find(root, "표제목 작성", "워드아트").kb_Man_divi);  // Hunminjeongeum leaves it to the grader
             Wrong(Find(root, "본문 내용 입력", "글자서식"));
-            Assert.Equal(207 - 20 - 4, root.nQuot1_divi);
+            Assert.Equal(209 - 20 - 4, root.nQuot1_divi);
         }
     }
 }

@@ -137,8 +137,8 @@ namespace WELTERIX.Hang
             TDivi di2_2_1 = di2_2.prow("글꼴");
             di2_2_1.ko_divi = this.caFont_footnote;
 
-            // 10-2-2-2
-            TDivi di2_3 = di2_2.prow("유형");
+            // 10-2-3
+            TDivi di2_3 = di2_2.ggmSister("유형");
             di2_3.knQuota = 2;
             di2_3.ko_divi = this.caType_footnote;
         }
