@@ -58,18 +58,21 @@ namespace WELTERIX
 
     /// <summary>
     /// The index and the rule must refer to the same entry, or the list and ha_qrule fall out of
-    /// step.
+    /// step. Only the rule's own ha_qrule entry goes: a repeated koId's entry is the first rule's,
+    /// and the first cardless rule is filed under "" before it is renamed.
     /// </summary>
     public void Dele_qrule(int _nInde, VRule _rule)
         {
         base.RemoveAt(_nInde);
-        this.ha_qrule.Remove(_rule.koId);
+        object key = this.ha_qrule[_rule.koId] == _rule ? _rule.koId : "";
+        if (this.ha_qrule[key] == _rule) this.ha_qrule.Remove(key);
         }
 
     public void Dele_qrule(VRule _rule)
         {
         base.Remove(_rule);
-        this.ha_qrule.Remove(_rule.koId);
+        object key = this.ha_qrule[_rule.koId] == _rule ? _rule.koId : "";
+        if (this.ha_qrule[key] == _rule) this.ha_qrule.Remove(key);
         }
 
     public override int Add(object value)
