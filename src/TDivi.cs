@@ -756,7 +756,7 @@ namespace WELTERIX
             {
                 foreach (TDivi di in ram_divi)
                 {
-                    if (di.s0_divi.Contains(_s1))
+                    if (di.s0_divi != null && di.s0_divi.Contains(_s1))
                     {
                         return di;
                     }
