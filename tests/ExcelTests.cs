@@ -25,7 +25,13 @@ namespace WELTERIX.Tests
             AssertWrong(Find(root, "[제 4 작업] 그래프", "채우기"));
             AssertWrong(Find(root, "유효성 검사 - 영역"));
         }
-        [Fact] public void Diat() => Check(Grade(xeSupervise.diat, xeMutant.norm, "Excel/diat_key.xlsx", "Excel/diat_cand.xlsx"), 60, 80, "함수");
+        [Fact]
+        public void Diat()
+        {
+            TDivi root = Grade(xeSupervise.diat, xeMutant.norm, "Excel/diat_key.xlsx", "Excel/diat_cand.xlsx");
+            Check(root, 58, 80, "함수");
+            AssertWrong(Find(root, "범례", "글꼴"));   // the key's legend is in italics, the candidate's not
+        }
         [Fact] public void Korcham() => Check(Grade(xeSupervise.korcham, xeMutant.norm, "Excel/korcham_key.xlsx", "Excel/korcham_cand.xlsx"), 45, 55, "[C3:C3]");
         [Fact] public void Korcham2()
         {
