@@ -369,7 +369,7 @@ using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 				try
 				{
-					if( _font.Underline )
+					if( _font.Underline is int && (int)_font.Underline != (int)PowerPoint.XlUnderlineStyle.xlUnderlineStyleNone )
 					{
 						car.yAdd_carray( "밑줄" );
 					}

@@ -37,7 +37,7 @@ namespace WELTERIX
       {
       if((bool)_font.Shadow) s+=", 그림자";
       if((bool)_font.Bold) s+=", 진하게";
-      if((bool)_font.Underline) s+=", 밑줄";
+      if(_font.Underline is int && (int)_font.Underline != (int)PowerPoint.XlUnderlineStyle.xlUnderlineStyleNone) s+=", 밑줄";
       if((bool)_font.Italic) s+=", 기울임꼴";
       }
       catch

@@ -51,9 +51,12 @@ namespace WELTERIX.Tests
         {
             TDivi root = Grade(xeSupervise.diat, xeMutant.norm, "diat");
             Assert.IsType<Powe.diat.VLand>(tat.r_E.kLanu);
-            Assert.Equal(45, root.nQuot_divi);
-            Assert.Equal(43, root.nQuot1_divi);
+            Assert.Equal(119, root.nQuot_divi);
+            Assert.Equal(109, root.nQuot1_divi);
             AssertWrong(Find(Find(root, "그림"), "크기"));
+            // The key's chart font is underlined and its legend in italics; the candidate's are not.
+            AssertWrong(Find(root, "차트", "글꼴"));
+            AssertWrong(Find(root, "차트", "범례", "글꼴"));
             // The slide master's own shape (placeholders aside) fills the master's items.
             Assert.Equal("정보기술자격, ", Find(root, "슬라이드 마스터", "텍스트").answe.ob_answe);
             // A picture on the master has no text frame and adds no text.
