@@ -1690,15 +1690,17 @@ namespace WELTERIX
                 if (nQuot1_divi == _n) return;
                 nQuot1_divi = _n;
                 // A felicity child is worth at most 1; its parent is then scored again as all or
-                // nothing.
+                // nothing, as uQuot1Bunch does: a wrong child zeroes a positive quota and applies a
+                // negative one in full.
+                short q = mom.nQuot_divi;
                 if (mom.gbWrongBunch())
                 {
-                    mom.s1nQuot1(0);
+                    mom.s1nQuot1(q > 0 ? (short)0 : q);
 
                 }
                 else
                 {
-                    mom.s1nQuot1(mom.nQuot_divi);
+                    mom.s1nQuot1(q > 0 ? q : (short)0);
                 }
                 return;
             }

@@ -5,7 +5,7 @@ namespace WELTERIX.Tests
 {
     /// <summary>
     /// Each Excel grader scores its sample candidate (tests/data/Excel) through the program's own
-    /// path, on the Excel stand-in; each candidate holds one wrong result (ITQ's three).
+    /// path, on the Excel stand-in; each candidate holds one wrong result (DIAT's two, ITQ's four).
     /// </summary>
     public class ExcelTests
     {
@@ -20,7 +20,7 @@ namespace WELTERIX.Tests
         [Fact] public void Itq()
         {
             TDivi root = Grade(xeSupervise.itq, xeMutant.norm, "Excel/itq_key.xlsx", "Excel/itq_cand.xlsx");
-            Check(root, 364, 500, "함수");
+            Check(root, 359, 500, "함수");
             // The candidate's chart title has no fill (its chart still counts), and no cell has validation.
             AssertWrong(Find(root, "[제 4 작업] 그래프", "채우기"));
             AssertWrong(Find(root, "유효성 검사 - 영역"));

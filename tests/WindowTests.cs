@@ -56,9 +56,9 @@ namespace WELTERIX.Tests
         }
 
         // The e-Test program as it starts: a new window, no subject chosen yet.
-        static Form1 Start()
+        static Form1 Start(xeSupervise body = xeSupervise.prometric)
         {
-            tat.xSupervise = xeSupervise.prometric; tat.xMutant = xeMutant.norm; tat.xSubj = xeSubj.mix;
+            tat.xSupervise = body; tat.xMutant = xeMutant.norm; tat.xSubj = xeSubj.mix;
             Qaa.vInit_qa(true);
             tat.form1?.Dispose();
             return Behind.Window();
@@ -120,6 +120,22 @@ namespace WELTERIX.Tests
             g.EndEdit();
             Assert.Equal((short)4, size.mm_rowPess.Cells[g.ColuQuotaTake.Index].Value);   // all of its font is right now
             Assert.Equal("189/209", f.labelTotal.Text);
+        }
+
+        [Fact]
+        public void ScoreEditLiftsPenalty()
+        {
+            // ITQ Excel: the candidate's value axis has no gridlines, so 첫번째 값 takes its -5.
+            var f = Start(xeSupervise.itq);
+            Click(f.ButtOpenCrit, Pick(Behind.Data("Excel/itq_key.xlsx")));
+            Click(f.ButtOpenStud, Pick(Behind.Data("Excel/itq_cand.xlsx")));
+            Assert.Equal("359/500", f.labelTotal.Text);
+            var g = f.gridPess;
+            g.CurrentCell = Row(f, "눈금선 표시").Cells[g.ColuQuotaTake.Index];
+            g.BeginEdit(true);
+            g.EditingControl.Text = "y";
+            g.EndEdit();
+            Assert.Equal("364/500", f.labelTotal.Text);
         }
 
         [Fact]
