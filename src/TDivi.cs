@@ -1706,8 +1706,10 @@ namespace WELTERIX
             }
             if (nQuot1_divi == _n) return;
             // The change, not the new value, is added to every ancestor so their totals stay
-            // consistent without a full recount.
+            // consistent without a full recount. Only a tolerant section is counted again, as
+            // RefineStud counts it, so that it stays at 0 or above.
             short n = (short)(_n - nQuot1_divi);
+            short nMan = n;
             nQuot1_divi = _n;
             bool man = this.kb_Man_divi;
             if (man) nQuot1Man = _n;
@@ -1717,10 +1719,21 @@ namespace WELTERIX
             {
                 di = di.mom;
                 if (di == null) break;
+                short nBefore = di.nQuot1_divi;
                 di.nQuot1_divi += n;
+                if (di.eAbnor == eAbnorma.tolerant)
+                {
+                    short nSum = di.nQuot_divi;
+                    foreach (TDivi c in di.ram_divi)
+                    {
+                        nSum += (c.nQuot_divi < 0 && c.nQuot1_divi < c.nQuot_divi) ? c.nQuot_divi : c.nQuot1_divi;
+                    }
+                    di.nQuot1_divi = nSum < 0 ? (short)0 : nSum;
+                    n = (short)(di.nQuot1_divi - nBefore);
+                }
                 if (man)
                 {
-                    di.nQuot1Man += n;
+                    di.nQuot1Man += nMan;
                 }
             }
         }//s1nQuot1

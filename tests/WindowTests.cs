@@ -71,6 +71,17 @@ namespace WELTERIX.Tests
             return f;
         }
         static CRowPess Row(Form1 f, string name) => f.gridPess.Rows.OfType<CRowPess>().First(r => r.divi_rowPess.s0_divi == name);
+        // Types a score into the row's 득점 cell, as the grader does.
+        static CRowPess Edit(Form1 f, string name, string score)
+        {
+            var g = f.gridPess;
+            var row = Row(f, name);
+            g.CurrentCell = row.Cells[g.ColuQuotaTake.Index];
+            g.BeginEdit(true);
+            g.EditingControl.Text = score;
+            g.EndEdit();
+            return row;
+        }
         static IEnumerable<TDivi> Below(TDivi d) => d.ram_divi.Cast<TDivi>().SelectMany(c => new[] { c }.Concat(Below(c)));
 
         [Fact]
@@ -112,13 +123,8 @@ namespace WELTERIX.Tests
         public void ScoreEditChangesTotal()
         {
             var f = Graded();
-            var g = f.gridPess;
-            var size = Row(f, "글자크기");
-            g.CurrentCell = size.Cells[g.ColuQuotaTake.Index];
-            g.BeginEdit(true);
-            g.EditingControl.Text = "y";
-            g.EndEdit();
-            Assert.Equal((short)4, size.mm_rowPess.Cells[g.ColuQuotaTake.Index].Value);   // all of its font is right now
+            var size = Edit(f, "글자크기", "y");
+            Assert.Equal((short)4, size.mm_rowPess.Cells[f.gridPess.ColuQuotaTake.Index].Value);   // all of its font is right now
             Assert.Equal("189/209", f.labelTotal.Text);
         }
 
@@ -130,12 +136,18 @@ namespace WELTERIX.Tests
             Click(f.ButtOpenCrit, Pick(Behind.Data("Excel/itq_key.xlsx")));
             Click(f.ButtOpenStud, Pick(Behind.Data("Excel/itq_cand.xlsx")));
             Assert.Equal("359/500", f.labelTotal.Text);
-            var g = f.gridPess;
-            g.CurrentCell = Row(f, "눈금선 표시").Cells[g.ColuQuotaTake.Index];
-            g.BeginEdit(true);
-            g.EditingControl.Text = "y";
-            g.EndEdit();
+            Edit(f, "눈금선 표시", "y");
             Assert.Equal("364/500", f.labelTotal.Text);
+            // ITQ Access: all six field types are wrong, 24 against the table's 20, which stays at 0;
+            // lifting one penalty leaves it there, lifting a second gives 4.
+            f = Start(xeSupervise.itq);
+            Click(f.ButtOpenCrit, Pick(Behind.Data("Access/itq_정답.accdb")));
+            Click(f.ButtOpenStud, Pick(Behind.Data("Access/itq_types_cand.accdb")));
+            Assert.Equal("75/95", f.labelTotal.Text);
+            Edit(f, "회원:이름:", "0");
+            Assert.Equal("75/95", f.labelTotal.Text);
+            Edit(f, "회원:회원ID:", "0");
+            Assert.Equal("79/95", f.labelTotal.Text);
         }
 
         [Fact]
